@@ -410,6 +410,7 @@ public partial class OuyaShowProducts : MonoBehaviour
 						PlayerPrefs.SetInt ("Width", w);
 						PlayerPrefs.SetInt ("Height", h);
 						PlayerPrefs.SetInt ("tutorial1", g);
+						PlayerPrefs.SetInt ("demo", 1);
 						}
 						next ();
 						k1 = false;
@@ -504,7 +505,7 @@ public partial class OuyaShowProducts : MonoBehaviour
 
 
 						PlayerPrefs.SetInt ("saved", 0);
-						PlayerPrefs.SetString("savelisting",string.Empty);
+						PlayerPrefs.SetString("saveListing",string.Empty);
 						PlayerPrefs.SetInt ("cubes", 0);
 						PlayerPrefs.SetInt ("animals", 0);
 						PlayerPrefs.SetInt ("spawn", 0);

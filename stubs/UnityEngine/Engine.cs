@@ -22,9 +22,9 @@ namespace UnityEngine
 		static string pendingScene;
 
 		public static int frameCount { get; private set; }
-		public static bool quitRequested { get; internal set; }
+		public static bool quitRequested { get; set; }
 		public static string sceneName { get; private set; }
-		public static IEnumerable<GameObject> Objects { get { return objects.ToArray(); } }
+		public static GameObject[] Objects { get { return objects.FindAll(go => !go.template && !go.destroyed).ToArray(); } }
 
 		internal static int NextId() { return ++lastId; }
 
@@ -49,6 +49,15 @@ namespace UnityEngine
 			WakePending();
 		}
 
+		// Turns a scene object into a prefab stand-in: no messages, no physics, not found; its clones live.
+		public static void MakeTemplate(GameObject go)
+		{
+			go.template = true;
+			foreach (Component c in go.components)
+				if (c is Collider2D) Physics2D.Remove((Collider2D)c);
+			foreach (Transform child in go.transform.children) MakeTemplate(child.gameObject);
+		}
+
 		internal static void Created(Component c)
 		{
 			MonoBehaviour mb = c as MonoBehaviour;
@@ -63,6 +72,7 @@ namespace UnityEngine
 			{
 				MonoBehaviour mb = pendingAwake[0];
 				pendingAwake.RemoveAt(0);
+				if (mb.gameObject.template) continue;
 				pendingStart.Add(mb);
 				Call(mb, "Awake", null);
 			}
@@ -87,6 +97,7 @@ namespace UnityEngine
 				Physics2D.Simulate(Time.fixedDeltaTime);
 			}
 			Time.EndFixed();
+			if (Input.mouseDown) MouseDown();
 			Broadcast("Update");
 			RunCoroutines(false);
 			Broadcast("LateUpdate");
@@ -104,11 +115,20 @@ namespace UnityEngine
 			}
 		}
 
+		// OnMouseDown to the scripts of the object whose collider holds the mouse's world point.
+		static void MouseDown()
+		{
+			Camera cam = Camera.main;
+			if (!cam) return;
+			Collider2D hit = Physics2D.OverlapCircle(cam.ScreenToWorldPoint(Input.mousePosition), 0f);
+			if (hit) SendTo(hit.gameObject, "OnMouseDown", null);
+		}
+
 		static void Broadcast(string message)
 		{
 			foreach (GameObject go in objects.ToArray())
 			{
-				if (go.destroyed) continue;
+				if (go.destroyed || go.template) continue;
 				foreach (Component c in go.components.ToArray())
 				{
 					MonoBehaviour mb = c as MonoBehaviour;
@@ -164,7 +184,7 @@ namespace UnityEngine
 		public static void SendToAll(string message)
 		{
 			foreach (GameObject go in objects.ToArray())
-				if (!go.destroyed) Send(go, message);
+				if (!go.destroyed && !go.template) Send(go, message);
 		}
 
 		internal static void SendTo(GameObject go, string message, object arg)
@@ -181,7 +201,7 @@ namespace UnityEngine
 			List<Object> found = new List<Object>();
 			foreach (GameObject go in objects)
 			{
-				if (go.destroyed) continue;
+				if (go.destroyed || go.template) continue;
 				if (type.IsInstanceOfType(go)) found.Add(go);
 				foreach (Component c in go.components)
 					if (type.IsInstanceOfType(c) && !c.destroyed) found.Add(c);
@@ -290,7 +310,7 @@ namespace UnityEngine
 			{
 				foreach (FieldInfo f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				{
-					if (f.IsNotSerialized || f.IsInitOnly) continue;
+					if (f.IsDefined(typeof(NonSerializedAttribute), false) || f.IsInitOnly) continue;
 					if (!engineType && !f.IsPublic && !f.IsDefined(typeof(SerializeField), false)) continue;
 					f.SetValue(to, Remap(f.GetValue(from), map));
 				}

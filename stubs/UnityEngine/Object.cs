@@ -44,6 +44,7 @@ namespace UnityEngine
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal readonly int id;
+		internal bool template;
 		public int layer;
 		public string tag = "Untagged";
 		public Transform transform { get; private set; }
@@ -115,6 +116,8 @@ namespace UnityEngine
 			return null;
 		}
 		public void SendMessage(string methodName) { Engine.Send(this, methodName); }
+		// A template stands for a prefab asset: it lies in the scene only to be cloned, and runs nothing.
+		public bool isTemplate { get { return template; } }
 	}
 
 	public class Component : Object

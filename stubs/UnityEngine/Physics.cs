@@ -74,7 +74,7 @@ namespace UnityEngine
 		internal static void Moved(Transform t)
 		{
 			GameObject go = t.gameObject;
-			if (go == null || go.destroyed) return;
+			if (go == null || go.destroyed || go.template) return;
 			foreach (Component comp in go.components)
 			{
 				Collider2D c = comp as Collider2D;
@@ -135,7 +135,7 @@ namespace UnityEngine
 		{
 			foreach (Rigidbody2D body in bodies.ToArray())
 			{
-				if (body.destroyed || body.gameObject.destroyed) continue;
+				if (body.destroyed || body.gameObject.destroyed || body.gameObject.template) continue;
 				if (!body.isKinematic) body.velocity += gravity * body.gravityScale * dt;
 				if (body.velocity.x != 0 || body.velocity.y != 0)
 					body.transform.position += (Vector3)(body.velocity * dt);
@@ -178,7 +178,7 @@ namespace UnityEngine
 			HashSet<KeyValuePair<Collider2D, Collider2D>> now = new HashSet<KeyValuePair<Collider2D, Collider2D>>();
 			foreach (Rigidbody2D body in bodies.ToArray())
 			{
-				if (body.destroyed || body.gameObject.destroyed) continue;
+				if (body.destroyed || body.gameObject.destroyed || body.gameObject.template) continue;
 				foreach (Component comp in body.gameObject.components)
 				{
 					Collider2D own = comp as Collider2D;

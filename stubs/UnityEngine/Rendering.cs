@@ -77,7 +77,7 @@ namespace UnityEngine
 			{
 				foreach (GameObject go in Engine.objects)
 				{
-					if (go.destroyed || go.tag != "MainCamera") continue;
+					if (go.destroyed || go.template || go.tag != "MainCamera") continue;
 					Camera c = go.GetComponent<Camera>();
 					if (c && c.enabled) return c;
 				}

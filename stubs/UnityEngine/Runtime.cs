@@ -155,12 +155,22 @@ namespace UnityEngine
 	public static class GUI
 	{
 		public static readonly List<string> buttonsShown = new List<string>();
-		internal static void BeginFrame() { buttonsShown.Clear(); }
+		static readonly Dictionary<string, Rect> buttonRects = new Dictionary<string, Rect>();
+		internal static void BeginFrame() { buttonsShown.Clear(); buttonRects.Clear(); }
 		public static bool Button(Rect position, string text)
 		{
 			buttonsShown.Add(text);
+			buttonRects[text] = position;
 			Vector2 guiPoint = new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y);
 			return Input.mouseDown && position.Contains(guiPoint);
+		}
+		// The screen point (y up) at the centre of the button last drawn with this text.
+		public static bool TryFindButton(string text, out Vector2 screenPoint)
+		{
+			Rect r;
+			bool found = buttonRects.TryGetValue(text, out r);
+			screenPoint = new Vector2(r.x + r.width / 2, Screen.height - (r.y + r.height / 2));
+			return found;
 		}
 	}
 
