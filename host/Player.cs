@@ -57,20 +57,24 @@ namespace Host
 			return new Vector2(v.x * Screen.width, v.y * Screen.height);
 		}
 
-		public void Touch(Vector2 point)
+		// Press, hold for more frames if asked, release on the next frame.
+		public void Touch(Vector2 point, int held)
 		{
 			Input.touches.Add(new UnityEngine.Touch { position = point, phase = TouchPhase.Began });
 			Frames(1);
+			Input.touches[0] = new UnityEngine.Touch { position = point, phase = TouchPhase.Stationary };
+			Frames(held);
 			Input.touches[0] = new UnityEngine.Touch { position = point, phase = TouchPhase.Ended };
 			Frames(1);
 			Input.touches.Clear();
 		}
 
-		public void Click(Vector2 point)
+		public void Click(Vector2 point, int held)
 		{
 			Input.mousePosition = point;
 			Input.mouseDown = Input.mouseHeld = true;
 			Frames(1);
+			Frames(held);
 			Input.mouseHeld = false;
 			Input.mouseUp = true;
 			Frames(1);
@@ -87,13 +91,15 @@ namespace Host
 				case "touch":
 				case "click":
 					Vector2 point;
+					int held = 0;
+					if (words.Length > 2 && int.TryParse(words[words.Length - 1], out held)) rest = rest.Substring(0, rest.LastIndexOf(' '));
 					GameObject target = Find(rest);
 					if (target) point = ScreenPoint(target);
 					else if (!GUI.TryFindButton(rest, out point)) { output.WriteLine("no element named " + rest); return; }
-					if (words[0] == "touch") Touch(point); else Click(point);
+					if (words[0] == "touch") Touch(point, held); else Click(point, held);
 					break;
 				case "point":
-					Click(new Vector2(Float(words[1]), Float(words[2])));
+					Click(new Vector2(Float(words[1]), Float(words[2])), 0);
 					break;
 				case "key":
 					Input.keysDown.Add((KeyCode)Enum.Parse(typeof(KeyCode), words[1]));

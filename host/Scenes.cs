@@ -28,13 +28,13 @@ namespace Host
 			return go;
 		}
 
-		// A blank GUI element in its own 46x21 cell of the 800x600 screen, so a touch hits it alone.
+		// A blank GUI element in its own 23x10 cell of the 800x600 screen, so a touch hits it alone.
 		public static GUITexture GuiItem(string name)
 		{
 			GameObject go = new GameObject(name);
 			GUITexture gt = go.AddComponent<GUITexture>();
-			int slot = slots++ % 384;
-			gt.pixelInset = new Rect(slot % 16 * 50, 575 - slot / 16 * 25, 46, 21);
+			int slot = slots++ % 1600;
+			gt.pixelInset = new Rect(slot % 32 * 25, 588 - slot / 32 * 12, 23, 10);
 			return gt;
 		}
 
@@ -79,7 +79,7 @@ namespace Host
 				else if (t == typeof(AudioClip)) f.SetValue(c, new AudioClip { name = f.Name });
 				else if (t == typeof(Texture[]))
 				{
-					Texture[] images = new Texture[5];
+					Texture[] images = new Texture[2];
 					for (int i = 0; i < images.Length; i++) images[i] = new Texture { name = f.Name + i };
 					f.SetValue(c, images);
 				}
@@ -103,10 +103,201 @@ namespace Host
 			Fill(products);
 		}
 
+		static int Layer(string name) { return LayerMask.NameToLayer(name); }
+
+		static Transform Child(GameObject parent, string name, float x, float y)
+		{
+			GameObject go = new GameObject(name);
+			go.transform.position = parent.transform.position + new Vector3(x, y, 0);
+			go.transform.parent = parent.transform;
+			return go.transform;
+		}
+
+		// The HUD bars, named as the scripts' classes so `look` reads them.
+		public class Bars
+		{
+			public Wood wood; public Rock rock; public Mud mud; public Metal metal; public Water water;
+			public Food food; public Score score; public Bullet bullet; public Health health;
+		}
+
+		static Bars HudBars(GlobCon glob)
+		{
+			Bars b = new Bars();
+			b.wood = new GameObject("Wood").AddComponent<Wood>(); b.wood.maxStocksPerRow = 5; Fill(b.wood);
+			b.rock = new GameObject("Rock").AddComponent<Rock>(); b.rock.maxStocksPerRow = 5; Fill(b.rock);
+			b.mud = new GameObject("Mud").AddComponent<Mud>(); b.mud.maxStocksPerRow = 5; Fill(b.mud);
+			b.metal = new GameObject("Metal").AddComponent<Metal>(); b.metal.maxStocksPerRow = 5; Fill(b.metal);
+			b.water = new GameObject("Water").AddComponent<Water>(); b.water.maxStocksPerRow = 5; Fill(b.water);
+			b.food = new GameObject("Food").AddComponent<Food>(); b.food.maxStocksPerRow = 5; Fill(b.food);
+			b.score = new GameObject("Score").AddComponent<Score>(); b.score.maxStocksPerRow = 5; Fill(b.score);
+			b.bullet = new GameObject("Bullet").AddComponent<Bullet>(); b.bullet.maxStocksPerRow = 5; b.bullet.glob = glob; Fill(b.bullet);
+			b.health = new GameObject("Health").AddComponent<Health>(); b.health.maxStocksPerRow = 5; b.health.glob = glob; Fill(b.health);
+			return b;
+		}
+
+		// A pickup: CollectCoinScript with the flag of what it gives, wired to the scene's bars.
+		static GameObject Pickup(string kind, Bars bars, PlayerAnimation player, WeaponScript weapon, GlobCon glob)
+		{
+			GameObject go = new GameObject(kind + "Pickup");
+			go.AddComponent<SpriteRenderer>();
+			go.AddComponent<BoxCollider2D>().isTrigger = true;
+			go.GetComponent<BoxCollider2D>().size = new Vector2(0.8f, 0.8f);
+			CollectCoinScript coin = go.AddComponent<CollectCoinScript>();
+			typeof(CollectCoinScript).GetField(kind).SetValue(coin, true);
+			coin.other = bars.health; coin.otherb = bars.bullet; coin.others = bars.score; coin.otherw = bars.wood;
+			coin.otherr = bars.rock; coin.otherm = bars.mud; coin.metalm = bars.metal; coin.foodscript = bars.food;
+			coin.player = player; coin.weapon = weapon; coin.glob = glob;
+			coin.playerCheck = go.transform;
+			coin.whatIsPlayer = 1 << Layer("Player");
+			Engine.MakeTemplate(go);
+			return go;
+		}
+
+		// Block codes as the listing stores them: code, name, collider (c), layer, pickup flag.
+		static readonly string[] blocks = {
+			"1 Mud 1 Ground isMud", "3 Grass 1 Ground isMud", "4 GrassFront 1 Ground isMud", "5 GrassBack 1 Ground isMud",
+			"6 Rock 1 Ground isRock", "8 Water 0 Water -", "12 Crag 1 Ground isRock", "14 Diamond 1 Ground isHugePoint",
+			"15 Emerald 1 Ground isBigPoint", "16 Rubies 1 Ground isBigPoint", "17 Jewels 1 Ground isPoint", "18 Gold 1 Ground isBigPoint",
+			"19 Metal 1 Ground isMetal", "20 Fissure 0 Default -", "21 Sand 1 Ground isMud", "24 Cactus 1 Ground isFood",
+			"25 Wood1 1 Ground isWood", "26 Wood2 1 Ground isWood", "27 StoneBrick 1 Ground isRock", "28 Door 0 Default isWood",
+			"29 Bed 0 Default isWood", "30 Chair 0 Default isWood", "31 Table 0 Default isWood", "32 SandBlock 1 Ground isMud",
+			"33 WoodLeft 0 Default isWood", "34 WoodRight 0 Default isWood", "35 StoneLeft 0 Default isRock", "36 StoneRight 0 Default isRock",
+			"37 SandLeft 0 Default isMud", "38 SandRight 0 Default isMud", "39 WoodBack 0 Default isWood", "40 StoneBack 0 Default isRock",
+			"41 SandBack 0 Default isMud", "42 WoodWindow 0 Default isWood", "43 StoneWindow1 0 Default isRock", "44 StoneWindow2 0 Default isRock",
+			"45 SandWindow 0 Default isMud", "46 BedRight 0 Default isWood", "47 ChairRight 0 Default isWood", "48 Pottery 0 Default isMud",
+			"49 LadderWood 0 Ladder isWood", "50 LadderStone 0 Ladder isRock", "51 Leaves 0 Default isFood", "53 Compost 0 Default isMud",
+			"54 WheelBarrow 0 Default isWood", "55 DiamondBlock 1 Ground isPoint", "56 DiamondBack 0 Default isPoint", "57 DiamondWindow 0 Default isPoint",
+			"58 DiamondLeft 0 Default isPoint", "59 DiamondRight 0 Default isPoint", "60 RubyBlock 1 Ground isPoint", "61 RubyBack 0 Default isPoint",
+			"62 RubyWindow 0 Default isPoint", "63 RubyLeft 0 Default isPoint", "64 RubyRight 0 Default isPoint", "65 RubyBed 0 Default isPoint",
+			"66 SignRight 0 Default isWood", "67 SignLeft 0 Default isWood", "68 Crate 0 Default isWood", "79 MetalDoor 0 Default isMetal",
+			"80 MetalBlock 1 Ground isMetal", "81 MetalBack 0 Default isMetal", "82 MetalWindow 0 Default isMetal", "83 MetalLeft 0 Default isMetal",
+			"84 MetalRight 0 Default isMetal", "85 BrickBlock 1 Ground isMud", "86 BrickBack 0 Default isMud", "87 BrickWindow 0 Default isMud",
+			"88 BrickLeft 0 Default isMud", "89 BrickRight 0 Default isMud"
+		};
+
+		// A block template: a sprite and a HealthScript that the player's swings crack and break,
+		// leaving its pickup. See-through cells (c 0) carry their own trigger box.
+		static GameObject Block(string name, int code, int collider, string layer, GameObject pickup, GameObject[] cracks)
+		{
+			GameObject go = new GameObject(name) { layer = Layer(layer) };
+			go.AddComponent<SpriteRenderer>();
+			HealthScript hs = go.AddComponent<HealthScript>();
+			hs.isItem = false;
+			hs.isCube = true;
+			hs.isReplace = pickup != null;
+			hs.replace = pickup;
+			hs.hascoll1hasnt0 = collider;
+			hs.cubetype = code;
+			hs.crackssmall = cracks[0];
+			hs.cracksbig = cracks[1];
+			if (collider == 0) go.AddComponent<BoxCollider2D>().isTrigger = true;
+			Engine.MakeTemplate(go);
+			return go;
+		}
+
+		// A tool swing: a kinematic trigger box reaching the cell in front, removed after timeExpires.
+		static Transform Swing(string name, bool left)
+		{
+			GameObject go = new GameObject(name);
+			go.transform.position = new Vector3(0, -100, 0);
+			go.AddComponent<Rigidbody2D>().isKinematic = true;
+			BoxCollider2D box = go.AddComponent<BoxCollider2D>();
+			box.isTrigger = true;
+			box.size = new Vector2(1f, 0.6f);
+			box.center = new Vector2(1f, 0);
+			go.AddComponent<ShotScript>().facingLeft = left;
+			Engine.MakeTemplate(go);
+			return go.transform;
+		}
+
 		static void Level1()
 		{
 			slots = 0;
-			MainCamera();
+			SceneFadeInOut fade = Helpers();
+			GlobCon glob = new GameObject("GlobCon").AddComponent<GlobCon>();
+			Fill(glob);
+			Bars bars = HudBars(glob);
+
+			// The player and its probes.
+			GameObject hero = new GameObject("Player") { layer = Layer("Player") };
+			hero.transform.position = new Vector3(19.5f, 18f, 0);
+			hero.AddComponent<Rigidbody2D>().gravityScale = 2;
+			hero.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 1f);
+			hero.AddComponent<Animator>();
+			hero.AddComponent<SpriteRenderer>();
+			WeaponScript weapon = hero.AddComponent<WeaponScript>();
+			weapon.Fist = true;
+			weapon.isHeroS = true;
+			weapon.bullet = bars.bullet; weapon.wood = bars.wood; weapon.mud = bars.mud; weapon.rock = bars.rock;
+			weapon.food = bars.food; weapon.water = bars.water; weapon.rare = bars.score; weapon.metal = bars.metal;
+			HealthScript heroHealth = hero.AddComponent<HealthScript>();
+			heroHealth.isEnemy = false;
+			heroHealth.isItem = false;
+			PlayerAnimation player = hero.AddComponent<PlayerAnimation>();
+			player.cangoAnywhere = false;
+			player.groundCheck = Child(hero, "groundCheck", 0, -0.55f);
+			player.wallCheck1 = Child(hero, "wallCheck1", 0.55f, 0);
+			player.wallCheck2 = Child(hero, "wallCheck2", -0.55f, 0);
+			player.blockCheck = Child(hero, "blockCheck", 1, 0);
+			player.blockCheckWater = Child(hero, "blockCheckWater", -1, -1);
+			player.ladderCheck = Child(hero, "ladderCheck", 0, 0);
+			player.waterCheck = Child(hero, "waterCheck", 0, -0.3f);
+			player.splashCheck = Child(hero, "splashCheck", 0, -0.5f);
+			player.enemyCheck1 = Child(hero, "enemyCheck1", 0.6f, 0);
+			player.enemyCheck2 = Child(hero, "enemyCheck2", -0.6f, 0);
+			player.enemyCheck3 = Child(hero, "enemyCheck3", 0, 0.6f);
+			player.enemyCheck4 = Child(hero, "enemyCheck4", 0, -0.6f);
+			player.whatIsGround = 1 << Layer("Ground");
+			player.whatIsGroundWater = (1 << Layer("Ground")) | (1 << Layer("Water"));
+			player.whatIsLadder = 1 << Layer("Ladder");
+			player.whatIsWater = 1 << Layer("Water");
+			player.whatIsEnemy = 1 << Layer("Enemy");
+			player.whatIsSplash = 1 << Layer("Water");
+			player.health = bars.health; player.glob = glob; player.Hlth = heroHealth;
+			player.wood = bars.wood; player.mud = bars.mud; player.rock = bars.rock; player.rare = bars.score; player.metal = bars.metal;
+			player.scroller = new GameObject("scroller").AddComponent<Scrolling2>();
+			player.scrollerBack = new GameObject("scrollerBack").AddComponent<Scrolling2>();
+			player.scrollerBelow = new GameObject("scrollerBelow").AddComponent<Scrolling2>();
+			Fill(player);
+
+			// Tool swings.
+			weapon.shotPrefab = Swing("shotAxe", false); weapon.shotPrefabLeft = Swing("shotAxeLeft", true);
+			weapon.shotPick = Swing("shotPick", false); weapon.shotPickLeft = Swing("shotPickLeft", true);
+			weapon.shotDig = Swing("shotDig", false); weapon.shotDigLeft = Swing("shotDigLeft", true);
+			weapon.shotFist = Swing("shotFist", false); weapon.shotFistLeft = Swing("shotFistLeft", true);
+
+			// The world: its generator and the block templates it and the weapon place.
+			WorldGenerator world = new GameObject("WorldGenerator").AddComponent<WorldGenerator>();
+			world.SizeX = 40;
+			GameObject[] cracks = { new GameObject("cracksSmall"), new GameObject("cracksBig") };
+			foreach (GameObject crack in cracks) { crack.AddComponent<SpriteRenderer>(); Engine.MakeTemplate(crack); }
+			foreach (string line in blocks)
+			{
+				string[] f = line.Split(' ');
+				GameObject pickup = f[4] == "-" ? null : Pickup(f[4], bars, player, weapon, glob);
+				GameObject block = Block(f[1], int.Parse(f[0]), int.Parse(f[2]), f[3], pickup, cracks);
+				FieldInfo voxel = typeof(WorldGenerator).GetField("Voxel" + f[1]);
+				if (voxel != null) voxel.SetValue(world, block);
+				FieldInfo placed = typeof(WeaponScript).GetField(f[1] + "t");
+				if (placed != null) placed.SetValue(weapon, block.transform);
+			}
+			Fill(world);
+			Fill(weapon);
+
+			// The ground the level starts on, left of the generated world.
+			for (int x = 10; x <= 30; x++)
+			{
+				GameObject floor = new GameObject("Floor") { layer = Layer("Ground") };
+				floor.transform.position = new Vector3(x, 2, 0);
+				floor.AddComponent<SpriteRenderer>();
+				floor.AddComponent<BoxCollider2D>();
+			}
+
+			GameObject cam = MainCamera();
+			cam.transform.position = new Vector3(19.5f, 18f, -10);
+			SmoothCamera2D follow = cam.AddComponent<SmoothCamera2D>();
+			follow.target = hero.transform;
+			Fill(follow);
 		}
 	}
 }

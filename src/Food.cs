@@ -133,9 +133,7 @@ public class Food : MonoBehaviour
 		if (currentFood <= 9) {ModifyFood (-1 * currentFood);
 			currentFood = 0;
 			accumulatedFood = 0;}
-		// From 25, ModifyFood saves 15, and this line then lowers currentFood to 5 and
-		// accumulatedFood by ten.
-		if (currentFood >= 10) {ModifyFood (-10); currentFood -= 10; accumulatedFood -= 10;}
+		if (currentFood >= 10) {ModifyFood (-10); accumulatedFood -= 10;}
 		
 		isUpgrade = false;
 		UpdateStocks(); //Empty the food bar

@@ -98,6 +98,7 @@ public class GlobCon : MonoBehaviour
 
 		// Changing the status of the player
 		lifePref = lifePrefG + PlayerPrefs.GetInt ("lifePrefZ");
+		ammoPref = ammoPrefG + PlayerPrefs.GetInt ("ammoPrefZ");
 
 		// Checking all the monsters that the player have summoned
 		if (Stage1 == true && checkMappigA == true && Stage2 == false){pig.position = this.transform.position;}
@@ -173,15 +174,14 @@ public class GlobCon : MonoBehaviour
 
 	public void AddAmmo() 
 	{	
-		// ammoPref is not loaded from preferences here, so at its default of 36 this stores 12.
-		PlayerPrefs.SetInt ("ammoPrefZ", ammoPref - ammoPrefG + 12);
+		// Each call raises the stored amount by 12; Start adds it to ammoPref at the next load.
+		PlayerPrefs.SetInt ("ammoPrefZ", PlayerPrefs.GetInt ("ammoPrefZ") + 12);
 	}
 
 	public void AddLife() 
 	{	
-		// Start set lifePref to 25 plus the stored lifePrefZ, so a stored 10 gives 35 and this
-		// writes 15. Until Start runs again, repeat calls keep writing 15.
-		PlayerPrefs.SetInt ("lifePrefZ", lifePref - lifePrefG + 5);
+		// Each call raises the stored amount by 5; Start adds it to lifePref at the next load.
+		PlayerPrefs.SetInt ("lifePrefZ", PlayerPrefs.GetInt ("lifePrefZ") + 5);
 	}
 
 	public void Save() 

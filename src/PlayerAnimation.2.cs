@@ -5,7 +5,6 @@ public partial class PlayerAnimation : MonoBehaviour
 
 	private void backpause()
 	{
-		startagain = false;
 		if (pausedselection == false && doCraft == false && doFarm == false && Level2Wood == false && Level2Mud == false && Level2Rock == false  && Level2Metal == false && Level2Rare == false  && startagain == true)
 		{
 			startagain = false;
@@ -250,8 +249,8 @@ public partial class PlayerAnimation : MonoBehaviour
 		}
 		if (PlayerPrefs.GetInt("spawn") >= 1)
 		{
-			spawnPosition.x = PlayerPrefs.GetFloat("20.0f");
-			spawnPosition.y = PlayerPrefs.GetFloat("19.0f");
+			spawnPosition.x = PlayerPrefs.GetFloat("spawnx");
+			spawnPosition.y = PlayerPrefs.GetFloat("spawny");
 			transform.position = spawnPosition;
 			PlayerPrefs.SetInt("animals",1);
 		}

@@ -529,7 +529,7 @@ public partial class PlayerAnimation : MonoBehaviour
 		public Vector2 newPosition = new Vector2(0, 0);
 		public Vector2 oldPosition = new Vector2(0, 0);
 		bool SelectionOnWater = false;
-		bool SelectionChangeWater = false;
+		bool SelectionChangeWater = true;
 		bool SelectionCanWater = false;
 		public Vector2 newPositionWater = new Vector2(0, 0);
 		public Vector2 oldPositionWater = new Vector2(0, -1);

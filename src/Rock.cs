@@ -108,7 +108,6 @@ public class Rock : MonoBehaviour {
 		}
 		if(currentRock >= 10){
 			ModifyRock(-10);
-			currentRock -= 10;
 			accumulatedRock -= 10;
 		}
 		isUpgrade = false;

@@ -108,7 +108,6 @@ public class Score : MonoBehaviour {
 		}
 		if(currentScore >= 10){
 		ModifyScore(-10);
-		currentScore -= 10;
 		accumulatedScore -= 10;
 		}
 		isUpgrade = false;

@@ -150,7 +150,6 @@ public class Water : MonoBehaviour {
 		else if(currentWater >= 10)
 		{
 			ModifyWater(-10);
-			currentWater = currentWater- 10;
 			accumulatedWater = accumulatedWater-10;
 		}
 		isUpgrade = false;

@@ -84,13 +84,7 @@ namespace UnityEngine
 		{
 			frameCount++;
 			Time.BeginFrame();
-			foreach (MonoBehaviour mb in pendingStart.ToArray())
-			{
-				if (!mb || !mb.enabled || mb.started) continue;
-				pendingStart.Remove(mb);
-				mb.started = true;
-				Call(mb, "Start", null);
-			}
+			RunStarts();
 			while (Time.TakeFixedStep())
 			{
 				Broadcast("FixedUpdate");
@@ -98,6 +92,7 @@ namespace UnityEngine
 			}
 			Time.EndFixed();
 			if (Input.mouseDown) MouseDown();
+			RunStarts();
 			Broadcast("Update");
 			RunCoroutines(false);
 			Broadcast("LateUpdate");
@@ -122,6 +117,18 @@ namespace UnityEngine
 			if (!cam) return;
 			Collider2D hit = Physics2D.OverlapCircle(cam.ScreenToWorldPoint(Input.mousePosition), 0f);
 			if (hit) SendTo(hit.gameObject, "OnMouseDown", null);
+		}
+
+		// Start for scripts created since the last call, before their first FixedUpdate or Update.
+		static void RunStarts()
+		{
+			foreach (MonoBehaviour mb in pendingStart.ToArray())
+			{
+				if (!mb || !mb.enabled || mb.started) continue;
+				pendingStart.Remove(mb);
+				mb.started = true;
+				Call(mb, "Start", null);
+			}
 		}
 
 		static void Broadcast(string message)
@@ -360,7 +367,7 @@ namespace UnityEngine
 		static void DestroyNow(Object obj)
 		{
 			GameObject go = obj as GameObject;
-			if (go == null)
+			if (ReferenceEquals(go, null))
 			{
 				Component c = (Component)obj;
 				if (c is Transform) { DestroyNow(c.gameObject); return; }

@@ -105,7 +105,7 @@ namespace UnityEngine
 		// The project's layer table: Unity's built-in layers and the user layers the game and its scenes use.
 		static readonly string[] names = {
 			"Default", "TransparentFX", "Ignore Raycast", null, "Water", "UI", null, null,
-			"Hidden", "Player", "Ground", "Enemy", "Seed", "Pickup"
+			"Hidden", "Player", "Ground", "Enemy", "Ladder", "Seed1", "Seed2", "Seed3", "Seed4"
 		};
 		public static int NameToLayer(string layerName) { return Array.IndexOf(names, layerName); }
 		public static string LayerToName(int layer) { return layer >= 0 && layer < names.Length ? names[layer] ?? "" : ""; }

@@ -165,7 +165,23 @@ namespace UnityEngine
 	{
 		Vector3 worldPosition;
 		Vector3 scale = Vector3.one;
-		public Vector3 localScale { get { return scale; } set { scale = value; Physics2D.Moved(this); } }
+		// A parent's scale carries its children's offsets, so a flip mirrors them.
+		public Vector3 localScale
+		{
+			get { return scale; }
+			set
+			{
+				Vector3 old = scale;
+				scale = value;
+				Physics2D.Moved(this);
+				foreach (Transform child in children)
+				{
+					Vector3 offset = child.worldPosition - worldPosition;
+					child.position = worldPosition + new Vector3(Ratio(offset.x, value.x, old.x), Ratio(offset.y, value.y, old.y), offset.z);
+				}
+			}
+		}
+		static float Ratio(float offset, float now, float before) { return before == 0 ? offset : offset * now / before; }
 		public Quaternion rotation = Quaternion.identity;
 		[NonSerialized] Transform parentTransform;
 		[NonSerialized] internal readonly List<Transform> children = new List<Transform>();

@@ -33,16 +33,27 @@ namespace UnityEngine
 
 		public Rigidbody2D attachedRigidbody { get { return GetComponent<Rigidbody2D>(); } }
 		internal virtual Vector2 HalfSize { get { return new Vector2(.5f, .5f); } }
-		internal Vector2 Min { get { return (Vector2)transform.position - HalfSize; } }
-		internal Vector2 Max { get { return (Vector2)transform.position + HalfSize; } }
+		internal virtual Vector2 Centre { get { return transform.position; } }
+		internal Vector2 Min { get { return Centre - HalfSize; } }
+		internal Vector2 Max { get { return Centre + HalfSize; } }
 		internal override void OnAttached() { order = gameObject.id; Physics2D.Moved(transform); }
 		internal override void OnRemoved() { Physics2D.Remove(this); }
 	}
 
 	public class BoxCollider2D : Collider2D
 	{
-		Vector2 boxSize = new Vector2(1, 1);
+		Vector2 boxSize = new Vector2(1, 1), boxCenter;
 		public Vector2 size { get { return boxSize; } set { boxSize = value; Physics2D.Moved(transform); } }
+		// The box's offset from the transform, in local space (scaled, so a flip mirrors it).
+		public Vector2 center { get { return boxCenter; } set { boxCenter = value; Physics2D.Moved(transform); } }
+		internal override Vector2 Centre
+		{
+			get
+			{
+				Vector3 s = transform.localScale;
+				return (Vector2)transform.position + new Vector2(boxCenter.x * s.x, boxCenter.y * s.y);
+			}
+		}
 		internal override Vector2 HalfSize
 		{
 			get
