@@ -213,7 +213,7 @@ namespace Host
 		static void Level1()
 		{
 			slots = 0;
-			SceneFadeInOut fade = Helpers();
+			Helpers();
 			GlobCon glob = new GameObject("GlobCon").AddComponent<GlobCon>();
 			Fill(glob);
 			Bars bars = HudBars(glob);
@@ -281,6 +281,15 @@ namespace Host
 				FieldInfo placed = typeof(WeaponScript).GetField(f[1] + "t");
 				if (placed != null) placed.SetValue(weapon, block.transform);
 			}
+			// Creatures, people and hearts the generator places: blank sprites.
+			foreach (FieldInfo f in typeof(WorldGenerator).GetFields())
+				if (f.Name.StartsWith("Voxel") && f.GetValue(world) == null)
+				{
+					GameObject blank = new GameObject(f.Name.Substring(5));
+					blank.AddComponent<SpriteRenderer>();
+					Engine.MakeTemplate(blank);
+					f.SetValue(world, blank);
+				}
 			Fill(world);
 			Fill(weapon);
 

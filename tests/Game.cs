@@ -1,6 +1,7 @@
 // Test helper: a fresh save folder and the host's scenes, driven by the host's typed commands.
 using System;
 using System.IO;
+using System.Reflection;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -30,6 +31,32 @@ namespace Tests
 		{
 			foreach (string c in commands) Player.Run(c);
 			return this;
+		}
+
+		// Level1 from a saved listing, with the spawn point New Game writes; waits until the
+		// bars are built and the controls answer.
+		public Game Level(string listing)
+		{
+			PlayerPrefs.SetInt("saved", 1);
+			PlayerPrefs.SetString("saveListing", listing);
+			PlayerPrefs.SetFloat("spawnx", 20);
+			PlayerPrefs.SetFloat("spawny", 19);
+			return Open("Level1").Run("wait 5");
+		}
+
+		public static PlayerAnimation Hero { get { return UnityEngine.Object.FindObjectOfType<PlayerAnimation>(); } }
+		public static WeaponScript Weapon { get { return Hero.GetComponent<WeaponScript>(); } }
+
+		public static T Get<T>(object target, string field)
+		{
+			return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+		}
+
+		public static GameObject At(string prefix, float x, float y)
+		{
+			foreach (GameObject go in Engine.Objects)
+				if (go.name.StartsWith(prefix) && Vector3.Distance(go.transform.position, new Vector3(x, y, 0)) < 0.01f) return go;
+			return null;
 		}
 
 		public static bool Shown(string name)
