@@ -120,6 +120,14 @@ namespace Host
 				case "frames":
 					Frames(int.Parse(words[1]));
 					break;
+				case "ouya-menu":
+					OuyaSDK.MenuButtonUp();
+					Frames(1);
+					break;
+				case "ouya-resume":
+					OuyaSDK.OnResume();
+					Frames(1);
+					break;
 				case "look":
 					Look();
 					break;

@@ -196,18 +196,105 @@ namespace Host
 		}
 
 		// A tool swing: a kinematic trigger box reaching the cell in front, removed after timeExpires.
-		static Transform Swing(string name, bool left)
+		static Transform Swing(string name, bool left, bool enemy = false)
 		{
 			GameObject go = new GameObject(name);
-			go.transform.position = new Vector3(0, -100, 0);
+			// Attack makes both swings and moves one; the other, left here, expires (x past weaponRight).
+			go.transform.position = new Vector3(10, -100, 0);
 			go.AddComponent<Rigidbody2D>().isKinematic = true;
 			BoxCollider2D box = go.AddComponent<BoxCollider2D>();
 			box.isTrigger = true;
 			box.size = new Vector2(1f, 0.6f);
 			box.center = new Vector2(1f, 0);
-			go.AddComponent<ShotScript>().facingLeft = left;
+			ShotScript shot = go.AddComponent<ShotScript>();
+			shot.facingLeft = left;
+			shot.isEnemyShot = enemy;
 			Engine.MakeTemplate(go);
 			return go.transform;
+		}
+
+		// An enemy body: on the Enemy layer, falling and pushed out of blocks, broken by the
+		// player's swings (knocked back, exploding at zero).
+		static GameObject Enemy(string name, float x, float y)
+		{
+			GameObject go = new GameObject(name) { layer = Layer("Enemy") };
+			go.transform.position = new Vector3(x, y, 0);
+			go.AddComponent<SpriteRenderer>();
+			go.AddComponent<Rigidbody2D>();
+			go.AddComponent<BoxCollider2D>().size = new Vector2(0.8f, 0.8f);
+			HealthScript hs = go.AddComponent<HealthScript>();
+			hs.isItem = false;
+			hs.hp = 2;
+			hs.knockBack = true;
+			hs.knockBackPower = 100;
+			hs.knockBackPowerUp = 100;
+			return go;
+		}
+
+		// A spider walking between its walls on the floor.
+		static GameObject Spider(float x, float left, float right)
+		{
+			GameObject go = Enemy("Spider", x, 3);
+			EnemyAIScript ai = go.AddComponent<EnemyAIScript>();
+			ai.wallLeft = left;
+			ai.wallRight = right;
+			ai.whatIsGround = 1 << Layer("Ground");
+			ai.whatIsWater = 1 << Layer("Water");
+			ai.groundCheck1 = Child(go, "groundCheck1", -0.5f, -0.5f);
+			ai.groundCheck2 = Child(go, "groundCheck2", 0.5f, -0.5f);
+			ai.waterCheck = Child(go, "waterCheck", 0, 0);
+			return go;
+		}
+
+		// A cloud drifting between its heights and punching through its own weapon.
+		static GameObject Cloud(float x, float down, float up, GlobCon glob)
+		{
+			GameObject go = Enemy("Cloud", x, down);
+			go.GetComponent<Rigidbody2D>().gravityScale = 0;
+			EnemyAIUpDown ai = go.AddComponent<EnemyAIUpDown>();
+			ai.wallDown = down;
+			ai.wallUp = up;
+			Bullet ammo = go.AddComponent<Bullet>();
+			ammo.glob = glob;
+			ammo.maxStocksPerRow = 5;
+			ammo.bulletGUI = GuiItem("cloudAmmo");
+			ammo.bulletGUI.gameObject.layer = Layer("Hidden");
+			Fill(ammo);
+			WeaponScript weapon = go.AddComponent<WeaponScript>();
+			weapon.Fist = true;
+			weapon.bullet = ammo;
+			weapon.shotFist = Swing("cloudPunch", false, true);
+			weapon.shotFistLeft = Swing("cloudPunchLeft", true, true);
+			return go;
+		}
+
+		// A wolf following the hero and shooting; as a boss it takes its den with it.
+		static GameObject Wolf(float x, float y, Transform hero, bool boss)
+		{
+			GameObject go = Enemy("Wolf", x, y);
+			go.GetComponent<Rigidbody2D>().isKinematic = true;
+			HealthScript hs = go.GetComponent<HealthScript>();
+			hs.isBoss = boss;
+			if (boss)
+			{
+				hs.moveable = new GameObject("WolfDen");
+				hs.moveable.transform.position = new Vector3(x, y + 1, 0);
+			}
+			EnemyChase chase = go.AddComponent<EnemyChase>();
+			chase.playerS = hero;
+			chase.followHero = true;
+			chase.moveTowards = true;
+			chase.isBoss = boss;
+			GameObject shot = new GameObject("wolfShot");
+			shot.AddComponent<Rigidbody2D>().isKinematic = true;
+			shot.AddComponent<BoxCollider2D>().isTrigger = true;
+			shot.AddComponent<MoveScript>().speed = new Vector2(5, 5);
+			ShotScript shotScript = shot.AddComponent<ShotScript>();
+			shotScript.isEnemyShot = true;
+			shotScript.timeExpires = 3;
+			Engine.MakeTemplate(shot);
+			chase.shotPrefab = shot.transform;
+			return go;
 		}
 
 		static void Level1()
@@ -258,6 +345,15 @@ namespace Host
 			player.scroller = new GameObject("scroller").AddComponent<Scrolling2>();
 			player.scrollerBack = new GameObject("scrollerBack").AddComponent<Scrolling2>();
 			player.scrollerBelow = new GameObject("scrollerBelow").AddComponent<Scrolling2>();
+			// Enemies on the level, and the templates the missions spawn.
+			Spider(13, 11, 16);
+			Cloud(14, 6, 9, glob);
+			Wolf(45, 8, hero.transform, true);
+			player.spider = Spider(33, 30, 36).transform;
+			player.cloud = Cloud(33, 5, 9, glob).transform;
+			player.wolf = Wolf(33, 8, hero.transform, false).transform;
+			foreach (Transform t in new[] { player.spider, player.cloud, player.wolf }) Engine.MakeTemplate(t.gameObject);
+
 			Fill(player);
 
 			// Tool swings.

@@ -3266,10 +3266,12 @@ public partial class WeaponScript : MonoBehaviour
 						}
 					}
 				}
-				// Final latch. Any call that passed both outer checks ends with canShoot false.
+				// Final latch. Any call that passed both outer checks ends with canShoot false,
+				// until Shoot sets it back 0.4 s later.
 				// This covers the water case whose inner gate failed and calls where no item flag
 				// matched or every matching resource was at zero.
 				canShoot = false;
+				StartCoroutine("Shoot");
 			}
 		}
 	}

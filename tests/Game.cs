@@ -14,11 +14,13 @@ namespace Tests
 	{
 		public readonly StringWriter Output = new StringWriter();
 		public readonly Player Player;
+		readonly TextWriter console = Console.Out;
 		readonly string folder = Path.Combine(Path.GetTempPath(), "blockgame-test-" + Guid.NewGuid().ToString("N"));
 
 		public Game()
 		{
 			Directory.CreateDirectory(folder);
+			Console.SetOut(Output);
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", folder);
 			Scenes.DemoMode = false;
 			Scenes.RegisterAll();
@@ -67,6 +69,7 @@ namespace Tests
 
 		public void Dispose()
 		{
+			Console.SetOut(console);
 			Directory.Delete(folder, true);
 		}
 	}
