@@ -1,6 +1,7 @@
 // The scenes, built from the game's own classes and wired as a level designer would in the
 // editor. Unassigned art and menu items get blank, named placeholders.
 using System;
+using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
 
@@ -172,7 +173,9 @@ namespace Host
 			"66 SignRight 0 Default isWood", "67 SignLeft 0 Default isWood", "68 Crate 0 Default isWood", "79 MetalDoor 0 Default isMetal",
 			"80 MetalBlock 1 Ground isMetal", "81 MetalBack 0 Default isMetal", "82 MetalWindow 0 Default isMetal", "83 MetalLeft 0 Default isMetal",
 			"84 MetalRight 0 Default isMetal", "85 BrickBlock 1 Ground isMud", "86 BrickBack 0 Default isMud", "87 BrickWindow 0 Default isMud",
-			"88 BrickLeft 0 Default isMud", "89 BrickRight 0 Default isMud"
+			"88 BrickLeft 0 Default isMud", "89 BrickRight 0 Default isMud", "52 Chest 0 Default isWood",
+			"74 Seed1 0 Seed1 isMud", "75 Seed2 0 Seed2 isMud", "76 Seed3 0 Seed3 isMud", "77 Seed4 0 Seed4 isMud",
+			"70 Grow1 0 Default isFood", "71 Grow2 0 Default isFood", "72 Grow3 0 Default isFood", "73 Grow4 0 Default isFood"
 		};
 
 		// A block template: a sprite and a HealthScript that the player's swings crack and break,
@@ -193,6 +196,84 @@ namespace Host
 			if (collider == 0) go.AddComponent<BoxCollider2D>().isTrigger = true;
 			Engine.MakeTemplate(go);
 			return go;
+		}
+
+		// A blank sprite that removes itself after timeExpires (Destroy with its timeout set).
+		static GameObject Timed(string name, float seconds)
+		{
+			GameObject go = new GameObject(name);
+			go.AddComponent<SpriteRenderer>();
+			Destroy destroy = go.AddComponent<Destroy>();
+			destroy.timeout = true;
+			destroy.timeExpires = seconds;
+			return go;
+		}
+
+		// The world objects' own scripts on their block templates: door, bed, chest, fissure,
+		// plants, and water that turns a seed below it into its plant.
+		static void Furnish(GameObject block, string name, Dictionary<string, GameObject> made, PlayerAnimation player, Bars bars)
+		{
+			int toPlayer = 1 << Layer("Player");
+			if (name == "Door")
+			{
+				Door door = block.AddComponent<Door>();
+				door.playerCheckLeft = Child(block, "playerCheckLeft", -0.5f, 0);
+				door.playerCheckRight = Child(block, "playerCheckRight", 0.5f, 0);
+				door.whatIsPlayer = toPlayer;
+				Fill(door);
+			}
+			else if (name.StartsWith("Bed"))
+			{
+				Bed bed = block.AddComponent<Bed>();
+				bed.playerCheck = block.transform;
+				bed.whatIsPlayer = toPlayer;
+				bed.bullet = bars.bullet;
+				bed.wpn = player.GetComponent<WeaponScript>();
+			}
+			else if (name == "Chest")
+			{
+				Chest chest = block.AddComponent<Chest>();
+				chest.isWood = true;
+				chest.wood = bars.wood;
+				chest.playerCheckLeft = Child(block, "playerCheckLeft", -0.6f, 0);
+				chest.playerCheckRight = Child(block, "playerCheckRight", 0.6f, 0);
+				chest.whatIsPlayer = toPlayer;
+				Fill(chest);
+			}
+			else if (name == "Fissure")
+			{
+				Explanations fissure = block.AddComponent<Explanations>();
+				fissure.fissure = true;
+				fissure.other = player;
+				fissure.playerCheck = block.transform;
+				fissure.playerRadius = 0.6f;
+				fissure.whatIsPlayer = toPlayer;
+			}
+			else if (name.StartsWith("Grow"))
+			{
+				Grow grow = block.AddComponent<Grow>();
+				grow.replace = made["isFood"];
+				Fill(grow);
+				block.GetComponent<SpriteRenderer>().sprite = grow.sprite1;
+			}
+			else if (name == "Water")
+			{
+				ShotScript cube = block.AddComponent<ShotScript>();
+				cube.isCube = true;
+				cube.groundCheck1 = Child(block, "groundCheck1", -0.25f, -1);
+				cube.groundCheck2 = Child(block, "groundCheck2", 0, -1);
+				cube.groundCheck3 = Child(block, "groundCheck3", 0.25f, -1);
+				cube.seedCheck = Child(block, "seedCheck", 0, -1);
+				cube.whatIsGround = 1 << Layer("Ground");
+				cube.whatIsSeed1 = 1 << Layer("Seed1");
+				cube.whatIsSeed2 = 1 << Layer("Seed2");
+				cube.whatIsSeed3 = 1 << Layer("Seed3");
+				cube.whatIsSeed4 = 1 << Layer("Seed4");
+				cube.SeedGrow1 = made["Grow1"]; cube.SeedGrow2 = made["Grow2"];
+				cube.SeedGrow3 = made["Grow3"]; cube.SeedGrow4 = made["Grow4"];
+				cube.isReplace = true;
+				cube.replace = made["Mud"];
+			}
 		}
 
 		// A tool swing: a kinematic trigger box reaching the cell in front, removed after timeExpires.
@@ -342,6 +423,20 @@ namespace Host
 			player.whatIsSplash = 1 << Layer("Water");
 			player.health = bars.health; player.glob = glob; player.Hlth = heroHealth;
 			player.wood = bars.wood; player.mud = bars.mud; player.rock = bars.rock; player.rare = bars.score; player.metal = bars.metal;
+			GameObject bucketObject = new GameObject("Bucket");
+			bucketObject.transform.position = hero.transform.position;
+			bucketObject.transform.parent = hero.transform;
+			bucketObject.AddComponent<Rigidbody2D>().isKinematic = true;
+			bucketObject.AddComponent<BoxCollider2D>().isTrigger = true;
+			bucketObject.GetComponent<BoxCollider2D>().size = new Vector2(0.2f, 0.2f);
+			Bucket bucket = bucketObject.AddComponent<Bucket>();
+			bucket.waterCheck1 = Child(bucketObject, "waterCheck1", -0.25f, -0.3f);
+			bucket.waterCheck2 = Child(bucketObject, "waterCheck2", 0, -0.3f);
+			bucket.waterCheck3 = Child(bucketObject, "waterCheck3", 0.25f, -0.3f);
+			bucket.whatIsWater = 1 << Layer("Water");
+			bucket.water = bars.water;
+			bucket.wpn = weapon;
+			weapon.bucket = bucket;
 			player.scroller = new GameObject("scroller").AddComponent<Scrolling2>();
 			player.scrollerBack = new GameObject("scrollerBack").AddComponent<Scrolling2>();
 			player.scrollerBelow = new GameObject("scrollerBelow").AddComponent<Scrolling2>();
@@ -367,16 +462,24 @@ namespace Host
 			world.SizeX = 40;
 			GameObject[] cracks = { new GameObject("cracksSmall"), new GameObject("cracksBig") };
 			foreach (GameObject crack in cracks) { crack.AddComponent<SpriteRenderer>(); Engine.MakeTemplate(crack); }
+			Dictionary<string, GameObject> made = new Dictionary<string, GameObject>();
 			foreach (string line in blocks)
 			{
 				string[] f = line.Split(' ');
-				GameObject pickup = f[4] == "-" ? null : Pickup(f[4], bars, player, weapon, glob);
-				GameObject block = Block(f[1], int.Parse(f[0]), int.Parse(f[2]), f[3], pickup, cracks);
+				if (f[4] != "-" && !made.ContainsKey(f[4])) made[f[4]] = Pickup(f[4], bars, player, weapon, glob);
+				GameObject block = Block(f[1], int.Parse(f[0]), int.Parse(f[2]), f[3], f[4] == "-" ? null : made[f[4]], cracks);
+				made[f[1]] = block;
 				FieldInfo voxel = typeof(WorldGenerator).GetField("Voxel" + f[1]);
 				if (voxel != null) voxel.SetValue(world, block);
 				FieldInfo placed = typeof(WeaponScript).GetField(f[1] + "t");
 				if (placed != null) placed.SetValue(weapon, block.transform);
 			}
+			foreach (string line in blocks) Furnish(made[line.Split(' ')[1]], line.Split(' ')[1], made, player, bars);
+			weapon.WaterBlockt = made["Water"].transform;
+			weapon.Watert = Timed("pour", 0.5f).transform;
+			weapon.Waterb = Timed("pourLeft", 0.5f).transform;
+			weapon.Foodt = Timed("meal", 1).transform;
+			foreach (Transform t in new[] { weapon.Watert, weapon.Waterb, weapon.Foodt }) Engine.MakeTemplate(t.gameObject);
 			// Creatures, people and hearts the generator places: blank sprites.
 			foreach (FieldInfo f in typeof(WorldGenerator).GetFields())
 				if (f.Name.StartsWith("Voxel") && f.GetValue(world) == null)
@@ -397,6 +500,35 @@ namespace Host
 				floor.AddComponent<SpriteRenderer>();
 				floor.AddComponent<BoxCollider2D>();
 			}
+
+			// A tip zone with its two timed popups, a tip removed after a while or on a saved
+			// spawn, and embers that water puts out.
+			GameObject zone = new GameObject("Explanation");
+			zone.transform.position = new Vector3(27, 3, 0);
+			zone.AddComponent<BoxCollider2D>().isTrigger = true;
+			Explanations tips = zone.AddComponent<Explanations>();
+			tips.playerCheck = zone.transform;
+			tips.playerRadius = 0.6f;
+			tips.whatIsPlayer = 1 << Layer("Player");
+			tips.explanation1 = Timed("explanation1", 5);
+			tips.explanation2 = Timed("explanation2", 5);
+			tips.isexplanation2 = true;
+			tips.destroy1 = tips.explanation1.GetComponent<Destroy>();
+			tips.destroy2 = tips.explanation2.GetComponent<Destroy>();
+			tips.destroy1.timeout = tips.destroy2.timeout = false;
+			Engine.MakeTemplate(tips.explanation1);
+			Engine.MakeTemplate(tips.explanation2);
+			GameObject startTip = Timed("startTip", 20);
+			startTip.transform.position = new Vector3(20, 6, 0);
+			startTip.GetComponent<Destroy>().deleteafterbeg = true;
+			GameObject embers = new GameObject("Embers");
+			embers.transform.position = new Vector3(17, 3, 0);
+			embers.AddComponent<SpriteRenderer>();
+			Destroy putOut = embers.AddComponent<Destroy>();
+			putOut.destroyifwatered = true;
+			putOut.waterCheck = embers.transform;
+			putOut.whatIsWater = 1 << Layer("Water");
+			new GameObject("Scaler").AddComponent<Scaler>();
 
 			GameObject cam = MainCamera();
 			cam.transform.position = new Vector3(19.5f, 18f, -10);

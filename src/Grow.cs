@@ -21,10 +21,9 @@ public class Grow : UnityEngine.MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		if (isclone == true) {
-		// ChangeSprite needs spriteRenderer, which is fetched only here when isclone is set, or in
-		// StartOver.
+		// ChangeSprite needs spriteRenderer, fetched here for every plant (and again in StartOver).
 		spriteRenderer = GetComponent<SpriteRenderer>();
+		if (isclone == true) {
 		if (spriteRenderer.sprite == null) 
 			spriteRenderer.sprite = sprite1;
 				}

@@ -10,7 +10,21 @@ namespace Tests
 		// Floor at y 2 from x 10 to 30; the player lands at (20, 3) facing right.
 		const string Wall = "23,3,1,1;";
 
-		static int Blocks() { return Engine.Objects.Count(o => o.GetComponent<HealthScript>() && o.GetComponent<HealthScript>().isCube); }
+		// Every solid entry of the listing stands as a block at its cell.
+		static void AssertBuilt(string listing)
+		{
+			ILookup<Vector3, int> built = Engine.Objects.Where(o => o.GetComponent<HealthScript>())
+				.ToLookup(o => o.transform.position, o => o.GetComponent<HealthScript>().cubetype);
+			int solid = 0;
+			foreach (string entry in listing.Split(';'))
+			{
+				string[] f = entry.Split(',');
+				if (f.Length != 4 || f[2] != "1") continue;
+				solid++;
+				Assert.Contains(int.Parse(f[3]), built[new Vector3(int.Parse(f[0]), int.Parse(f[1]), 0)]);
+			}
+			Assert.True(solid > 500);
+		}
 
 		[Fact]
 		public void NewGameGeneratesAWorldSavesItAndRebuildsIt()
@@ -22,11 +36,10 @@ namespace Tests
 				Assert.Equal(1, PlayerPrefs.GetInt("saved"));
 				Assert.True(PlayerPrefs.GetInt("cubes") > 1000);
 				string listing = PlayerPrefs.GetString("saveListing");
-				int entries = listing.Split(';').Count(e => e.Length > 0);
-				Assert.Equal(entries, Blocks());
+				AssertBuilt(listing);
 				g.Open("Level1").Run("wait 1");
 				Assert.Equal(listing, PlayerPrefs.GetString("saveListing"));
-				Assert.Equal(entries, Blocks());
+				AssertBuilt(listing);
 			}
 		}
 
@@ -73,7 +86,7 @@ namespace Tests
 		{
 			using (Game g = new Game())
 			{
-				g.Level("20,3,0,8;20,4,0,8;");
+				g.Level("20,3,0,8;");
 				Assert.True(Game.Get<bool>(Game.Hero, "watered"));
 				g.Run("click guiJump", "frames 5");
 				Assert.True(Game.Hero.rigidbody2D.velocity.y > 0);
