@@ -17,6 +17,9 @@ namespace Host
 		{
 			Engine.RegisterScene("Menu", Menu);
 			Engine.RegisterScene("Level1", Level1);
+			Engine.RegisterScene("Map1", Map1);
+			Engine.RegisterScene("SimpleMenu", SimpleMenu);
+			Engine.RegisterScene("GameOver", GameOver);
 		}
 
 		// ---- helpers ----
@@ -102,6 +105,19 @@ namespace Host
 			products.other = Helpers();
 			new GameObject("Scaler").AddComponent<Scaler>();
 			Fill(products);
+			string[] buttons = { "ClickNewGame newgameg", "ClickContinue continuegameg", "ClickQuit quitgameg", "ClickLocked notactive" };
+			for (int i = 0; i < buttons.Length; i++)
+			{
+				GameObject button = new GameObject(buttons[i].Split(' ')[0]);
+				button.transform.position = new Vector3(-5 + 2 * i, -4, 0);
+				button.AddComponent<BoxCollider2D>();
+				ClickGameObject click = button.AddComponent<ClickGameObject>();
+				click.notactive = false;
+				typeof(ClickGameObject).GetField(buttons[i].Split(' ')[1]).SetValue(click, true);
+				click.other = products.other;
+				click.ArrowLeft = products.ArrowLeft;
+				click.ArrowRight = products.ArrowRight;
+			}
 		}
 
 		static int Layer(string name) { return LayerMask.NameToLayer(name); }
@@ -378,15 +394,10 @@ namespace Host
 			return go;
 		}
 
-		static void Level1()
+		// The player with its weapon, swings, bucket, probes, bars and scrollers, as Level1 and
+		// Map1 both have it; the caller fills the rest of its fields.
+		static PlayerAnimation Rig(GlobCon glob, Bars bars)
 		{
-			slots = 0;
-			Helpers();
-			GlobCon glob = new GameObject("GlobCon").AddComponent<GlobCon>();
-			Fill(glob);
-			Bars bars = HudBars(glob);
-
-			// The player and its probes.
 			GameObject hero = new GameObject("Player") { layer = Layer("Player") };
 			hero.transform.position = new Vector3(19.5f, 18f, 0);
 			hero.AddComponent<Rigidbody2D>().gravityScale = 2;
@@ -440,9 +451,55 @@ namespace Host
 			player.scroller = new GameObject("scroller").AddComponent<Scrolling2>();
 			player.scrollerBack = new GameObject("scrollerBack").AddComponent<Scrolling2>();
 			player.scrollerBelow = new GameObject("scrollerBelow").AddComponent<Scrolling2>();
-			// Enemies on the level, and the templates the missions spawn.
-			Spider(13, 11, 16);
-			Cloud(14, 6, 9, glob);
+			weapon.shotPrefab = Swing("shotAxe", false); weapon.shotPrefabLeft = Swing("shotAxeLeft", true);
+			weapon.shotPick = Swing("shotPick", false); weapon.shotPickLeft = Swing("shotPickLeft", true);
+			weapon.shotDig = Swing("shotDig", false); weapon.shotDigLeft = Swing("shotDigLeft", true);
+			weapon.shotFist = Swing("shotFist", false); weapon.shotFistLeft = Swing("shotFistLeft", true);
+			return player;
+		}
+
+		static void Floor(int from, int to, int y)
+		{
+			for (int x = from; x <= to; x++)
+			{
+				GameObject floor = new GameObject("Floor") { layer = Layer("Ground") };
+				floor.transform.position = new Vector3(x, y, 0);
+				floor.AddComponent<SpriteRenderer>();
+				floor.AddComponent<BoxCollider2D>();
+			}
+		}
+
+		// A warp to another scene (its flag named), or with no flag an arrival point (its check
+		// flag named) that places the hero there when the matching warp brought it.
+		static LoadLevel1Script Warp(string name, float x, string flag, bool trigger, SceneFadeInOut fade, GlobCon glob, PlayerAnimation player)
+		{
+			GameObject go = new GameObject(name);
+			go.transform.position = new Vector3(x, 3, 0);
+			if (trigger) go.AddComponent<BoxCollider2D>().isTrigger = true;
+			LoadLevel1Script warp = go.AddComponent<LoadLevel1Script>();
+			typeof(LoadLevel1Script).GetField(flag).SetValue(warp, true);
+			warp.other = fade;
+			warp.otherg = glob;
+			warp.panim = player;
+			warp.heroA = player.transform;
+			return warp;
+		}
+
+		static void Level1()
+		{
+			slots = 0;
+			SceneFadeInOut fade = Helpers();
+			GlobCon glob = new GameObject("GlobCon").AddComponent<GlobCon>();
+			Fill(glob);
+			Bars bars = HudBars(glob);
+			PlayerAnimation player = Rig(glob, bars);
+			GameObject hero = player.gameObject;
+			WeaponScript weapon = player.GetComponent<WeaponScript>();
+
+			// Enemies on the level (a spider on its ledge), and the templates the missions spawn.
+			Floor(13, 18, 7);
+			Spider(15, 14, 17).transform.position = new Vector3(15, 8, 0);
+			Cloud(25, 9, 12, glob);
 			Wolf(45, 8, hero.transform, true);
 			player.spider = Spider(33, 30, 36).transform;
 			player.cloud = Cloud(33, 5, 9, glob).transform;
@@ -450,12 +507,6 @@ namespace Host
 			foreach (Transform t in new[] { player.spider, player.cloud, player.wolf }) Engine.MakeTemplate(t.gameObject);
 
 			Fill(player);
-
-			// Tool swings.
-			weapon.shotPrefab = Swing("shotAxe", false); weapon.shotPrefabLeft = Swing("shotAxeLeft", true);
-			weapon.shotPick = Swing("shotPick", false); weapon.shotPickLeft = Swing("shotPickLeft", true);
-			weapon.shotDig = Swing("shotDig", false); weapon.shotDigLeft = Swing("shotDigLeft", true);
-			weapon.shotFist = Swing("shotFist", false); weapon.shotFistLeft = Swing("shotFistLeft", true);
 
 			// The world: its generator and the block templates it and the weapon place.
 			WorldGenerator world = new GameObject("WorldGenerator").AddComponent<WorldGenerator>();
@@ -492,14 +543,11 @@ namespace Host
 			Fill(world);
 			Fill(weapon);
 
-			// The ground the level starts on, left of the generated world.
-			for (int x = 10; x <= 30; x++)
-			{
-				GameObject floor = new GameObject("Floor") { layer = Layer("Ground") };
-				floor.transform.position = new Vector3(x, 2, 0);
-				floor.AddComponent<SpriteRenderer>();
-				floor.AddComponent<BoxCollider2D>();
-			}
+			// The ground the level starts on, left of the generated world, with the warp to the
+			// map at its end and the arrival point from it.
+			Floor(10, 30, 2);
+			Warp("WarpToMap1", 10, "goToMap2A", true, fade, glob, player);
+			Warp("FromMap1", 12, "checkLevel3A", false, fade, glob, player);
 
 			// A tip zone with its two timed popups, a tip removed after a while or on a saved
 			// spawn, and embers that water puts out.
@@ -535,6 +583,62 @@ namespace Host
 			SmoothCamera2D follow = cam.AddComponent<SmoothCamera2D>();
 			follow.target = hero.transform;
 			Fill(follow);
+		}
+
+		// The map: the hero's rig on a floor, warps back to Level1, arrival points, creature spots
+		// that GlobCon fills by stage, and a pixel-snapping camera.
+		static void Map1()
+		{
+			slots = 0;
+			SceneFadeInOut fade = Helpers();
+			GlobCon glob = new GameObject("GlobCon").AddComponent<GlobCon>();
+			Bars bars = HudBars(glob);
+			PlayerAnimation player = Rig(glob, bars);
+			Fill(player);
+			Fill(player.GetComponent<WeaponScript>());
+			Floor(0, 30, 2);
+			Warp("WarpToLevel1", 26, "goToLevel1A", true, fade, glob, player);
+			Warp("ArriveMap1", 4, "checkMap1A", false, fade, glob, player);
+			Warp("ArriveMap2", 7, "checkMap2A", false, fade, glob, player);
+			Warp("ArriveMap3", 10, "checkMap3A", false, fade, glob, player);
+			Fill(glob);
+			string[] creatures = { "pig", "pig2", "sun", "spider", "cloud", "door", "gorilla", "bear", "pigdemo1", "pigdemo2" };
+			string[] spots = { "checkMappigA 2", "checkMapsun 5", "checkMapspider 8", "checkMapGorilla 11", "checkDemoPig1 14" };
+			foreach (string spot in spots)
+			{
+				GlobCon place = new GameObject(spot.Split(' ')[0]).AddComponent<GlobCon>();
+				place.transform.position = new Vector3(int.Parse(spot.Split(' ')[1]), 6, 0);
+				typeof(GlobCon).GetField(spot.Split(' ')[0]).SetValue(place, true);
+				foreach (string creature in creatures)
+					typeof(GlobCon).GetField(creature).SetValue(place, typeof(GlobCon).GetField(creature).GetValue(glob));
+			}
+			GameObject back = new GameObject("ClickMenu");
+			back.transform.position = new Vector3(28, 6, 0);
+			back.AddComponent<BoxCollider2D>();
+			ClickGameObject click = back.AddComponent<ClickGameObject>();
+			click.notactive = false;
+			click.quitsceneg = true;
+			click.other = fade;
+			GameObject cam = MainCamera();
+			CameraNew follow = cam.AddComponent<CameraNew>();
+			follow.player = player.gameObject;
+			follow.main_camera = cam.GetComponent<Camera>();
+		}
+
+		// The plain menu: Vertical axis moves, Fire1 or Space confirms.
+		static void SimpleMenu()
+		{
+			slots = 0;
+			MainCamera();
+			MenuScript menu = new GameObject("MenuScript").AddComponent<MenuScript>();
+			menu.other = Helpers();
+			Fill(menu);
+		}
+
+		static void GameOver()
+		{
+			MainCamera();
+			new GameObject("GameOver").AddComponent<GameOverScript>();
 		}
 	}
 }

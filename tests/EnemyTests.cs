@@ -90,7 +90,7 @@ namespace Tests
 			using (Game g = new Game())
 			{
 				g.Level("");
-				GameObject cloud = Spawn(Game.Hero.cloud, 14, 6);
+				GameObject cloud = Spawn(Game.Hero.cloud, 22, 6);
 				WeaponScript weapon = cloud.GetComponent<WeaponScript>();
 				int attacks = 0;
 				bool wasReady = false;

@@ -23,6 +23,7 @@ namespace Tests
 			Console.SetOut(Output);
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", folder);
 			Scenes.DemoMode = false;
+			UnityEngine.Random.InitState(1);
 			Scenes.RegisterAll();
 			Player = new Player(Output);
 		}

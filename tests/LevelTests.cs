@@ -10,7 +10,7 @@ namespace Tests
 		// Floor at y 2 from x 10 to 30; the player lands at (20, 3) facing right.
 		const string Wall = "23,3,1,1;";
 
-		// Every solid entry of the listing stands as a block at its cell.
+		// Every solid entry of the listing stands as a block at its cell (the rebuild skips code 0).
 		static void AssertBuilt(string listing)
 		{
 			ILookup<Vector3, int> built = Engine.Objects.Where(o => o.GetComponent<HealthScript>())
@@ -19,9 +19,9 @@ namespace Tests
 			foreach (string entry in listing.Split(';'))
 			{
 				string[] f = entry.Split(',');
-				if (f.Length != 4 || f[2] != "1") continue;
+				if (f.Length != 4 || f[2] != "1" || f[3] == "0") continue;
 				solid++;
-				Assert.Contains(int.Parse(f[3]), built[new Vector3(int.Parse(f[0]), int.Parse(f[1]), 0)]);
+				Assert.True(built[new Vector3(int.Parse(f[0]), int.Parse(f[1]), 0)].Contains(int.Parse(f[3])), entry);
 			}
 			Assert.True(solid > 500);
 		}
