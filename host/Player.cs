@@ -72,10 +72,9 @@ namespace Host
 		public void Click(Vector2 point, int held)
 		{
 			Input.mousePosition = point;
-			Input.mouseDown = Input.mouseHeld = true;
+			Input.mouseDown = true;
 			Frames(1);
 			Frames(held);
-			Input.mouseHeld = false;
 			Input.mouseUp = true;
 			Frames(1);
 			Input.mousePosition = new Vector3(-1, -1, 0);

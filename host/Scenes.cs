@@ -26,7 +26,7 @@ namespace Host
 
 		static GameObject MainCamera()
 		{
-			GameObject go = new GameObject("Main Camera") { tag = "MainCamera" };
+			GameObject go = new GameObject("Main Camera");
 			go.transform.position = new Vector3(0, 0, -10);
 			go.AddComponent<Camera>();
 			return go;

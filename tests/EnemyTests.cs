@@ -75,8 +75,8 @@ namespace Tests
 				for (int i = 0; i < 300; i++)
 				{
 					g.Run("frames 1");
-					min = Mathf.Min(min, spider.transform.position.x);
-					max = Mathf.Max(max, spider.transform.position.x);
+					min = System.Math.Min(min, spider.transform.position.x);
+					max = System.Math.Max(max, spider.transform.position.x);
 				}
 				Assert.InRange(min, 10.8f, 11.2f);
 				Assert.InRange(max, 14.8f, 15.2f);
@@ -100,7 +100,7 @@ namespace Tests
 					g.Run("frames 1");
 					if (wasReady && !weapon.canShoot) attacks++;
 					wasReady = weapon.canShoot;
-					top = Mathf.Max(top, cloud.transform.position.y);
+					top = System.Math.Max(top, cloud.transform.position.y);
 				}
 				Assert.True(attacks >= 5);
 				Assert.InRange(top, 8.9f, 9.2f);

@@ -112,9 +112,9 @@ namespace Tests
 			{
 				// MyDelayStart's own action at 1.6 s is the first hit.
 				g.Level("21,3,1,1;" + Wall);
-				Assert.Equal(1, Game.At("Cube@", 21, 3).transform.childCount);
+				Assert.Equal(1, Game.At("Cube@", 21, 3).transform.Cast<Transform>().Count());
 				g.Run("touch guiFist", "wait 0.5");
-				Assert.Equal(2, Game.At("Cube@", 21, 3).transform.childCount);
+				Assert.Equal(2, Game.At("Cube@", 21, 3).transform.Cast<Transform>().Count());
 				g.Run("touch guiFist", "wait 0.5");
 				Assert.Equal(Wall, PlayerPrefs.GetString("saveListing"));
 				GameObject pickup = Game.At("Cube@", 21, 3);

@@ -106,7 +106,7 @@ namespace Tests
 				g.Run("button Fire1");
 				Assert.Equal("Level1", Engine.sceneName);
 				Assert.Equal(0, PlayerPrefs.GetInt("wood"));
-				Assert.False(PlayerPrefs.HasKey("wood"));
+				Assert.Equal(-1, PlayerPrefs.GetInt("wood", -1));
 			}
 		}
 
@@ -140,7 +140,7 @@ namespace Tests
 				Assert.Equal(9, PlayerPrefs.GetInt("wood"));
 				g.Open("Menu").Run("frames 1", "click ClickNewGame");
 				Assert.Equal("Level1", Engine.sceneName);
-				Assert.False(PlayerPrefs.HasKey("wood"));
+				Assert.Equal(-1, PlayerPrefs.GetInt("wood", -1));
 				g.Open("Menu").Run("frames 1", "click ClickLocked");
 				Assert.Equal("Menu", Engine.sceneName);
 				Assert.True(Game.Shown("ArrowLeft"));

@@ -21,7 +21,7 @@ namespace UnityEngine
 		static bool building;
 		static string pendingScene;
 
-		public static int frameCount { get; private set; }
+		static int frameCount;
 		public static bool quitRequested { get; set; }
 		public static string sceneName { get; private set; }
 		public static GameObject[] Objects { get { return objects.FindAll(go => !go.template && !go.destroyed).ToArray(); } }
@@ -29,7 +29,6 @@ namespace UnityEngine
 		internal static int NextId() { return ++lastId; }
 
 		public static void RegisterScene(string name, Action builder) { scenes[name] = builder; }
-		public static bool HasScene(string name) { return scenes.ContainsKey(name); }
 		internal static void RequestScene(string name) { pendingScene = name; }
 
 		// Unloads every object of the scene, builds the named one and wakes its scripts.
@@ -115,7 +114,7 @@ namespace UnityEngine
 		{
 			Camera cam = Camera.main;
 			if (!cam) return;
-			Collider2D hit = Physics2D.OverlapCircle(cam.ScreenToWorldPoint(Input.mousePosition), 0f);
+			Collider2D hit = Physics2D.OverlapCircle(cam.ScreenToWorldPoint(Input.mousePosition), 0f, ~0);
 			if (hit) SendTo(hit.gameObject, "OnMouseDown", null);
 		}
 
@@ -296,7 +295,7 @@ namespace UnityEngine
 
 		static GameObject CloneHierarchy(GameObject source, Transform parent, Dictionary<Object, Object> map)
 		{
-			GameObject copy = new GameObject(source.name) { layer = source.layer, tag = source.tag };
+			GameObject copy = new GameObject(source.name) { layer = source.layer };
 			map[source] = copy;
 			map[source.transform] = copy.transform;
 			copy.transform.SetPositionRaw(source.transform.position);

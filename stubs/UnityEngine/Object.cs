@@ -46,7 +46,6 @@ namespace UnityEngine
 		internal readonly int id;
 		internal bool template;
 		public int layer;
-		public string tag = "Untagged";
 		public Transform transform { get; private set; }
 		public GameObject gameObject { get { return this; } }
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
@@ -97,27 +96,6 @@ namespace UnityEngine
 				if (c.GetType().Name == type && !c.destroyed) return c;
 			return null;
 		}
-		public T[] GetComponents<T>() where T : Component
-		{
-			List<T> list = new List<T>();
-			foreach (Component c in components)
-				if (c is T && !c.destroyed) list.Add((T)c);
-			return list.ToArray();
-		}
-		public T GetComponentInChildren<T>() where T : Component
-		{
-			T own = GetComponent<T>();
-			if (own) return own;
-			foreach (Transform child in transform)
-			{
-				T found = child.gameObject.GetComponentInChildren<T>();
-				if (found) return found;
-			}
-			return null;
-		}
-		public void SendMessage(string methodName) { Engine.Send(this, methodName); }
-		// A template stands for a prefab asset: it lies in the scene only to be cloned, and runs nothing.
-		public bool isTemplate { get { return template; } }
 	}
 
 	public class Component : Object
@@ -126,18 +104,14 @@ namespace UnityEngine
 		public GameObject gameObject { get { return owner; } internal set { owner = value; } }
 		public Transform transform { get { return owner.transform; } }
 		public override string name { get { return owner.name; } set { owner.name = value; } }
-		public string tag { get { return owner.tag; } set { owner.tag = value; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
 		public Rigidbody2D rigidbody2D { get { return GetComponent<Rigidbody2D>(); } }
-		public Collider2D collider2D { get { return GetComponent<Collider2D>(); } }
 		public GUITexture guiTexture { get { return GetComponent<GUITexture>(); } }
 		public Camera camera { get { return GetComponent<Camera>(); } }
 		public ParticleSystem particleSystem { get { return GetComponent<ParticleSystem>(); } }
 		public Component GetComponent(Type t) { return owner.GetComponent(t); }
 		public T GetComponent<T>() where T : Component { return owner.GetComponent<T>(); }
 		public Component GetComponent(string type) { return owner.GetComponent(type); }
-		public T GetComponentInChildren<T>() where T : Component { return owner.GetComponentInChildren<T>(); }
-		public void SendMessage(string methodName) { owner.SendMessage(methodName); }
 		internal virtual void OnAttached() { }
 		internal virtual void OnRemoved() { }
 	}
@@ -157,8 +131,6 @@ namespace UnityEngine
 			MethodInfo m = GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
 			return StartCoroutine((IEnumerator)m.Invoke(this, null));
 		}
-		public void StopAllCoroutines() { Engine.StopCoroutines(this); }
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class Transform : Component, IEnumerable
@@ -198,11 +170,6 @@ namespace UnityEngine
 				foreach (Transform child in children) child.position = child.worldPosition + delta;
 			}
 		}
-		public Vector3 localPosition
-		{
-			get { return parentTransform ? worldPosition - parentTransform.worldPosition : worldPosition; }
-			set { position = parentTransform ? parentTransform.worldPosition + value : value; }
-		}
 		public Transform parent
 		{
 			get { return parentTransform; }
@@ -213,19 +180,9 @@ namespace UnityEngine
 				if (value) value.children.Add(this);
 			}
 		}
-		public int childCount { get { return children.Count; } }
-		public Transform GetChild(int index) { return children[index]; }
-		public Transform Find(string childName)
-		{
-			foreach (Transform child in children)
-				if (child.name == childName) return child;
-			return null;
-		}
 		public Vector3 right { get { return Vector3.right; } }
-		public Vector3 up { get { return Vector3.up; } }
 		public Vector3 forward { get { return Vector3.forward; } }
 		public void Translate(Vector3 translation) { position = worldPosition + translation; }
-		public void Translate(float x, float y, float z) { Translate(new Vector3(x, y, z)); }
 		public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 		internal void SetPositionRaw(Vector3 p) { worldPosition = p; }
 	}

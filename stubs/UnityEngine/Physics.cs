@@ -13,7 +13,6 @@ namespace UnityEngine
 		public float gravityScale = 1f;
 		public bool isKinematic;
 		public float mass = 1f;
-		public bool fixedAngle;
 
 		public void AddForce(Vector2 force) { AddForce(force, ForceMode2D.Force); }
 		public void AddForce(Vector2 force, ForceMode2D mode)
@@ -31,7 +30,6 @@ namespace UnityEngine
 		[NonSerialized] internal List<long> cells = new List<long>();
 		[NonSerialized] internal int order;
 
-		public Rigidbody2D attachedRigidbody { get { return GetComponent<Rigidbody2D>(); } }
 		internal virtual Vector2 HalfSize { get { return new Vector2(.5f, .5f); } }
 		internal virtual Vector2 Centre { get { return transform.position; } }
 		internal Vector2 Min { get { return Centre - HalfSize; } }
@@ -139,7 +137,6 @@ namespace UnityEngine
 			}
 			return null;
 		}
-		public static Collider2D OverlapCircle(Vector2 point, float radius) { return OverlapCircle(point, radius, ~0); }
 
 		// One fixed step: gravity and velocity, then push-out of solid boxes along the shallower axis.
 		internal static void Simulate(float dt)

@@ -15,8 +15,6 @@ namespace UnityEngine
 	{
 		public bool enabled = true;
 		public string sortingLayerName = "Default";
-		public int sortingOrder;
-		public Color color = Color.white;
 
 		// A unit box at the object, scaled by its localScale.
 		public Bounds bounds
@@ -43,6 +41,7 @@ namespace UnityEngine
 	public class SpriteRenderer : Renderer
 	{
 		public Sprite sprite;
+		public Color color = Color.white;
 	}
 
 	public class GUITexture : Behaviour
@@ -57,30 +56,28 @@ namespace UnityEngine
 			Vector3 p = transform.position;
 			return new Rect(p.x * Screen.width + pixelInset.x, p.y * Screen.height + pixelInset.y, pixelInset.width, pixelInset.height);
 		}
-		public bool HitTest(Vector3 screenPosition, Camera camera) { return enabled && GetScreenRect().Contains(screenPosition); }
-		public bool HitTest(Vector3 screenPosition) { return HitTest(screenPosition, null); }
+		public bool HitTest(Vector3 screenPosition, Camera camera) { return GetScreenRect().Contains(screenPosition); }
 	}
 
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 5f;
 		public float nearClipPlane = 0.3f;
 		public float farClipPlane = 1000f;
 		public Color backgroundColor = new Color(.19f, .3f, .47f);
 		public int cullingMask = ~(1 << LayerMask.NameToLayer("Hidden"));
 
-		// The first enabled camera tagged MainCamera, as Unity finds it.
+		static readonly List<Camera> cameras = new List<Camera>();
+		internal override void OnAttached() { cameras.Add(this); }
+		internal override void OnRemoved() { cameras.Remove(this); }
+
+		// The first enabled camera of the scene.
 		public static Camera main
 		{
 			get
 			{
-				foreach (GameObject go in Engine.objects)
-				{
-					if (go.destroyed || go.template || go.tag != "MainCamera") continue;
-					Camera c = go.GetComponent<Camera>();
-					if (c && c.enabled) return c;
-				}
+				foreach (Camera c in cameras)
+					if (c && c.enabled && !c.gameObject.template) return c;
 				return null;
 			}
 		}
@@ -114,8 +111,6 @@ namespace UnityEngine
 		public string state = "";
 		public void SetFloat(string name, float value) { floats[name] = value; }
 		public void SetBool(string name, bool value) { bools[name] = value; }
-		public float GetFloat(string name) { float v; return floats.TryGetValue(name, out v) ? v : 0f; }
-		public bool GetBool(string name) { bool v; return bools.TryGetValue(name, out v) && v; }
 		public void Play(string stateName) { state = stateName; }
 	}
 
@@ -126,7 +121,6 @@ namespace UnityEngine
 
 	public class AudioSource : Behaviour
 	{
-		public AudioClip clip;
 		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
 		{
 			Console.Out.WriteLine("sound: " + (clip ? clip.name : "(no clip)") + " at " + position);

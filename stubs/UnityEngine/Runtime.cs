@@ -41,7 +41,6 @@ namespace UnityEngine
 				return path;
 			}
 		}
-		public static string loadedLevelName { get { return Engine.sceneName; } }
 		public static void LoadLevel(string name) { Engine.RequestScene(name); }
 		public static void Quit() { Engine.quitRequested = true; }
 	}
@@ -98,10 +97,7 @@ namespace UnityEngine
 		public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }
 		public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
 		public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
-		public static bool HasKey(string key) { return Store.ContainsKey(key); }
-		public static void DeleteKey(string key) { Store.Remove(key); Write(); }
 		public static void DeleteAll() { Store.Clear(); Write(); }
-		public static void Save() { }
 	}
 
 	public enum KeyCode { None, Escape, Space, KeypadEnter, Return, LeftArrow, RightArrow, UpArrow, DownArrow }
@@ -123,7 +119,7 @@ namespace UnityEngine
 		public static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
 		public static readonly List<Touch> touches = new List<Touch>();
 		public static Vector3 mousePosition;
-		public static bool mouseHeld, mouseDown, mouseUp;
+		public static bool mouseDown, mouseUp;
 
 		public static int touchCount { get { return touches.Count; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
@@ -132,7 +128,6 @@ namespace UnityEngine
 		public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
 		public static bool GetMouseButtonDown(int button) { return button == 0 && mouseDown; }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && mouseUp; }
-		public static bool GetMouseButton(int button) { return button == 0 && mouseHeld; }
 		public static void ResetInputAxes() { axes.Clear(); buttonsDown.Clear(); keysDown.Clear(); }
 
 		internal static void EndFrame()
@@ -147,8 +142,7 @@ namespace UnityEngine
 	{
 		public static int width = 800;
 		public static int height = 600;
-		public static bool fullScreen;
-		public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
+		public static void SetResolution(int w, int h, bool full) { width = w; height = h; }
 	}
 
 	// Immediate-mode GUI: a button is "clicked" in the frame the mouse went down inside it.
@@ -178,7 +172,6 @@ namespace UnityEngine
 	{
 		public static void Log(object message) { Console.Out.WriteLine(message); }
 		public static void LogError(object message) { Console.Error.WriteLine(message); }
-		public static void LogWarning(object message) { Console.Out.WriteLine(message); }
 	}
 
 	// The game ships no Resources folder: nothing is found by name.
