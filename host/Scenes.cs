@@ -74,7 +74,8 @@ namespace Host
 		{
 			foreach (FieldInfo f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
 			{
-				if (f.GetValue(c) != null && !(f.GetValue(c) is UnityEngine.Object && !(UnityEngine.Object)f.GetValue(c))) continue;
+				object value = f.GetValue(c);
+				if (value is UnityEngine.Object ? (UnityEngine.Object)value : value != null) continue;
 				Type t = f.FieldType;
 				if (t == typeof(GUITexture)) f.SetValue(c, GuiItem(f.Name));
 				else if (t == typeof(GameObject)) f.SetValue(c, GuiItem(f.Name).gameObject);

@@ -179,20 +179,14 @@ namespace UnityEngine
 			catch (Exception e) { Debug.LogError(e.GetType().Name + " in " + mb.GetType().Name + "." + message + ": " + e.Message + "\n" + e.StackTrace); }
 		}
 
-		// SendMessage: every script on the object that has the method.
-		internal static void Send(GameObject go, string message)
-		{
-			foreach (Component c in go.components.ToArray())
-				if (c is MonoBehaviour && !c.destroyed) Call((MonoBehaviour)c, message, null);
-		}
-
 		// Calls the method by name on every live script of the scene that has it, as SendMessage does.
 		public static void SendToAll(string message)
 		{
 			foreach (GameObject go in objects.ToArray())
-				if (!go.destroyed && !go.template) Send(go, message);
+				if (!go.destroyed && !go.template) SendTo(go, message, null);
 		}
 
+		// A message to every enabled script on the object that has the method.
 		internal static void SendTo(GameObject go, string message, object arg)
 		{
 			foreach (Component c in go.components.ToArray())
