@@ -100,7 +100,8 @@ namespace Host
 			MainCamera();
 			GameObject menu = new GameObject("Menu");
 			OuyaShowProducts products = menu.AddComponent<OuyaShowProducts>();
-			menu.AddComponent<WeaponScript>();
+			// Fetched for its facing flag alone: disabled, as it has no bullet bar here.
+			menu.AddComponent<WeaponScript>().enabled = false;
 			menu.AddComponent<Rigidbody2D>().isKinematic = true;
 			products.demomode = DemoMode;
 			products.other = Helpers();

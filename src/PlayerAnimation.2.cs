@@ -212,6 +212,7 @@ public partial class PlayerAnimation : MonoBehaviour
 		if (fallenA == false)
 		{
 			pausedselection = false;
+			StartCoroutine("MyDelayStartPause");
 			gameObject.layer = LayerMask.NameToLayer("Player");
 			AudioListener.pause = false;
 			rigidbody2D.gravityScale = 2;

@@ -14,13 +14,14 @@ namespace Tests
 	{
 		public readonly StringWriter Output = new StringWriter();
 		public readonly Player Player;
-		readonly TextWriter console = Console.Out;
+		readonly TextWriter console = Console.Out, errors = Console.Error;
 		readonly string folder = Path.Combine(Path.GetTempPath(), "blockgame-test-" + Guid.NewGuid().ToString("N"));
 
 		public Game()
 		{
 			Directory.CreateDirectory(folder);
 			Console.SetOut(Output);
+			Console.SetError(Output);
 			Environment.SetEnvironmentVariable("UNITY_PERSISTENT_DATA_PATH", folder);
 			Scenes.DemoMode = false;
 			UnityEngine.Random.InitState(1);
@@ -71,6 +72,7 @@ namespace Tests
 		public void Dispose()
 		{
 			Console.SetOut(console);
+			Console.SetError(errors);
 			Directory.Delete(folder, true);
 		}
 	}

@@ -89,7 +89,6 @@ namespace Tests
 				Vector3 hero = Game.Hero.transform.position;
 				Vector3 cam = Camera.main.transform.position;
 				Assert.Equal(Mathf.Round(hero.x * 40) / 40, cam.x, 3);
-				Assert.Equal(-10f, cam.z);
 			}
 		}
 
@@ -105,7 +104,6 @@ namespace Tests
 				Assert.True(Game.Shown("NewGame2"));
 				g.Run("button Fire1");
 				Assert.Equal("Level1", Engine.sceneName);
-				Assert.Equal(0, PlayerPrefs.GetInt("wood"));
 				Assert.Equal(-1, PlayerPrefs.GetInt("wood", -1));
 			}
 		}

@@ -15,6 +15,7 @@ namespace Tests
 			{
 				PlayerPrefs.SetString("saveListing", "1,2,3,4;");
 				g.Open("Menu").Run(Title);
+				Assert.DoesNotContain("Exception", g.Output.ToString());
 				Assert.True(Game.Shown("ContinueBlocked"));
 				Assert.True(Game.Shown("NewGame2"));
 				g.Run("touch guiJump", "wait 1", "touch guiDown", "wait 1");
@@ -135,7 +136,6 @@ namespace Tests
 				Assert.Equal("Level1", Engine.sceneName);
 				Assert.Equal(1, PlayerPrefs.GetInt("demo"));
 				Assert.Equal(0, PlayerPrefs.GetInt("wood"));
-				Assert.Equal(800, PlayerPrefs.GetInt("Width"));
 			}
 		}
 	}

@@ -93,6 +93,8 @@ namespace Tests
 				g.Run("ouya-resume");
 				Assert.False(Game.Hero.pausedselection);
 				Assert.False(Game.Shown("BuyGame2"));
+				g.Run("wait 1", "key Escape", "wait 0.5");
+				Assert.True(Game.Hero.pausedselection);
 			}
 		}
 	}
