@@ -294,17 +294,18 @@ namespace Host
 			}
 		}
 
-		// A tool swing: a kinematic trigger box reaching the cell in front, removed after timeExpires.
-		static Transform Swing(string name, bool left, bool enemy = false)
+		// A tool swing: a kinematic trigger box reaching the one cell in front (digging, the block
+		// under the player), removed after timeExpires. An enemy's swing hurts on the Enemy layer.
+		static Transform Swing(string name, bool left, bool enemy = false, bool down = false)
 		{
-			GameObject go = new GameObject(name);
+			GameObject go = new GameObject(name) { layer = Layer(enemy ? "Enemy" : "Default") };
 			// Attack makes both swings and moves one; the other, left here, expires (x past weaponRight).
 			go.transform.position = new Vector3(10, -100, 0);
 			go.AddComponent<Rigidbody2D>().isKinematic = true;
 			BoxCollider2D box = go.AddComponent<BoxCollider2D>();
 			box.isTrigger = true;
-			box.size = new Vector2(1f, 0.6f);
-			box.center = new Vector2(1f, 0);
+			box.size = down ? new Vector2(0.2f, 0.4f) : new Vector2(0.8f, 0.6f);
+			box.center = down ? new Vector2(0, -0.8f) : new Vector2(0.9f, 0);
 			ShotScript shot = go.AddComponent<ShotScript>();
 			shot.facingLeft = left;
 			shot.isEnemyShot = enemy;
@@ -384,7 +385,7 @@ namespace Host
 			chase.followHero = true;
 			chase.moveTowards = true;
 			chase.isBoss = boss;
-			GameObject shot = new GameObject("wolfShot");
+			GameObject shot = new GameObject("wolfShot") { layer = Layer("Enemy") };
 			shot.AddComponent<Rigidbody2D>().isKinematic = true;
 			shot.AddComponent<BoxCollider2D>().isTrigger = true;
 			shot.AddComponent<MoveScript>().speed = new Vector2(5, 5);
@@ -411,9 +412,6 @@ namespace Host
 			weapon.isHeroS = true;
 			weapon.bullet = bars.bullet; weapon.wood = bars.wood; weapon.mud = bars.mud; weapon.rock = bars.rock;
 			weapon.food = bars.food; weapon.water = bars.water; weapon.rare = bars.score; weapon.metal = bars.metal;
-			HealthScript heroHealth = hero.AddComponent<HealthScript>();
-			heroHealth.isEnemy = false;
-			heroHealth.isItem = false;
 			PlayerAnimation player = hero.AddComponent<PlayerAnimation>();
 			player.cangoAnywhere = false;
 			player.groundCheck = Child(hero, "groundCheck", 0, -0.55f);
@@ -434,7 +432,7 @@ namespace Host
 			player.whatIsWater = 1 << Layer("Water");
 			player.whatIsEnemy = 1 << Layer("Enemy");
 			player.whatIsSplash = 1 << Layer("Water");
-			player.health = bars.health; player.glob = glob; player.Hlth = heroHealth;
+			player.health = bars.health; player.glob = glob; player.Hlth = new GameObject("Hlth").AddComponent<HealthScript>();
 			player.wood = bars.wood; player.mud = bars.mud; player.rock = bars.rock; player.rare = bars.score; player.metal = bars.metal;
 			GameObject bucketObject = new GameObject("Bucket");
 			bucketObject.transform.position = hero.transform.position;
@@ -455,7 +453,7 @@ namespace Host
 			player.scrollerBelow = new GameObject("scrollerBelow").AddComponent<Scrolling2>();
 			weapon.shotPrefab = Swing("shotAxe", false); weapon.shotPrefabLeft = Swing("shotAxeLeft", true);
 			weapon.shotPick = Swing("shotPick", false); weapon.shotPickLeft = Swing("shotPickLeft", true);
-			weapon.shotDig = Swing("shotDig", false); weapon.shotDigLeft = Swing("shotDigLeft", true);
+			weapon.shotDig = Swing("shotDig", false, false, true); weapon.shotDigLeft = Swing("shotDigLeft", true, false, true);
 			weapon.shotFist = Swing("shotFist", false); weapon.shotFistLeft = Swing("shotFistLeft", true);
 			return player;
 		}
@@ -498,10 +496,10 @@ namespace Host
 			GameObject hero = player.gameObject;
 			WeaponScript weapon = player.GetComponent<WeaponScript>();
 
-			// Enemies on the level (a spider on its ledge), and the templates the missions spawn.
-			Floor(13, 18, 7);
-			Spider(15, 14, 17).transform.position = new Vector3(15, 8, 0);
-			Cloud(25, 9, 12, glob);
+			// Enemies on the level's floor, guarding the warp to the map, and the templates the
+			// missions spawn.
+			Spider(15, 14.5f, 16);
+			Cloud(13.5f, 3, 6, glob);
 			Wolf(45, 8, hero.transform, true);
 			player.spider = Spider(33, 30, 36).transform;
 			player.cloud = Cloud(33, 5, 9, glob).transform;
@@ -533,7 +531,8 @@ namespace Host
 			weapon.Waterb = Timed("pourLeft", 0.5f).transform;
 			weapon.Foodt = Timed("meal", 1).transform;
 			foreach (Transform t in new[] { weapon.Watert, weapon.Waterb, weapon.Foodt }) Engine.MakeTemplate(t.gameObject);
-			// Creatures, people and hearts the generator places: blank sprites.
+			world.VoxelHeart = Pickup("isNewHeart", bars, player, weapon, glob);
+			// Creatures and people the generator places: blank sprites.
 			foreach (FieldInfo f in typeof(WorldGenerator).GetFields())
 				if (f.Name.StartsWith("Voxel") && f.GetValue(world) == null)
 				{

@@ -63,47 +63,47 @@ namespace Tests
 		}
 
 		[Fact]
-		public void SpiderTurnsAtItsWalls()
+		public void SpiderTurnsAtItsWallsOnThePlayersFloor()
 		{
 			using (Game g = new Game())
 			{
 				g.Level("");
-				EnemyAIScript spider = Spawn(Game.Hero.spider, 13, 3).GetComponent<EnemyAIScript>();
-				spider.wallLeft = 11;
-				spider.wallRight = 15;
-				float min = 13, max = 13;
+				EnemyAIScript spider = Host.Player.Find("Spider").GetComponent<EnemyAIScript>();
+				float min = 15, max = 15;
 				for (int i = 0; i < 300; i++)
 				{
 					g.Run("frames 1");
 					min = System.Math.Min(min, spider.transform.position.x);
 					max = System.Math.Max(max, spider.transform.position.x);
 				}
-				Assert.InRange(min, 10.8f, 11.2f);
-				Assert.InRange(max, 14.8f, 15.2f);
+				Assert.InRange(min, 14.3f, 14.7f);
+				Assert.InRange(max, 15.8f, 16.2f);
+				// Feet (the player 1 tall, the spider 0.8) on the same floor.
+				Assert.Equal(Game.Hero.transform.position.y - 0.5f, spider.transform.position.y - 0.4f, 1);
 				Assert.Equal(spider.walkingDirection < 0, spider.transform.localScale.x > 0);
 			}
 		}
 
 		[Fact]
-		public void CloudMovesBetweenItsHeightsAndKeepsAttacking()
+		public void CloudComesDownToThePlayerAndKeepsAttacking()
 		{
 			using (Game g = new Game())
 			{
 				g.Level("");
-				GameObject cloud = Spawn(Game.Hero.cloud, 22, 6);
+				GameObject cloud = Host.Player.Find("Cloud");
 				WeaponScript weapon = cloud.GetComponent<WeaponScript>();
 				int attacks = 0;
 				bool wasReady = false;
-				float top = 0;
+				float bottom = 9;
 				for (int i = 0; i < 200; i++)
 				{
 					g.Run("frames 1");
 					if (wasReady && !weapon.canShoot) attacks++;
 					wasReady = weapon.canShoot;
-					top = System.Math.Max(top, cloud.transform.position.y);
+					bottom = System.Math.Min(bottom, cloud.transform.position.y);
 				}
 				Assert.True(attacks >= 5);
-				Assert.InRange(top, 8.9f, 9.2f);
+				Assert.InRange(bottom, Game.Hero.transform.position.y - 0.2f, Game.Hero.transform.position.y + 0.2f);
 			}
 		}
 
@@ -124,22 +124,23 @@ namespace Tests
 		}
 
 		[Fact]
-		public void ContactHurtsAndDeathReloadsTheLevel()
+		public void WolfShotsKillThePlayerAndDeathReloadsTheLevel()
 		{
 			using (Game g = new Game())
 			{
-				g.Level("");
+				// On a ladder, so the knock-back of each hit cannot carry the player away.
+				g.Level("20,3,0,49;20,4,0,49;");
 				PlayerAnimation hero = Game.Hero;
-				GameObject spider = Spawn(hero.spider, 20.6f, 3);
-				spider.GetComponent<EnemyAIScript>().walkSpeed = 0;
-				g.Run("frames 2");
-				Assert.True(hero.herohp < 25);
-				Assert.Equal(hero.herohp, hero.health.currentHealth);
+				Spawn(hero.wolf, 17, 4);
 				g.Run("wait 1");
 				Assert.True(Game.Get<bool>(hero, "fallenA"));
+				Assert.Equal(0, hero.health.currentHealth);
+				Assert.Contains("sound: heroDefeatedSound", g.Output.ToString());
 				g.Run("wait 3");
 				Assert.False(hero);
 				Assert.Equal("Level1", Engine.sceneName);
+				g.Run("wait 1");
+				Assert.Equal(25, Game.Hero.health.currentHealth);
 			}
 		}
 

@@ -37,13 +37,13 @@ namespace Tests
 			return this;
 		}
 
-		// Level1 from a saved listing, with the spawn point New Game writes; waits until the
-		// bars are built and the controls answer.
-		public Game Level(string listing)
+		// Level1 from a saved listing, with the spawn point New Game writes (or a saved spawn at
+		// x); waits until the bars are built and the controls answer.
+		public Game Level(string listing, float x = 20)
 		{
 			PlayerPrefs.SetInt("saved", 1);
 			PlayerPrefs.SetString("saveListing", listing);
-			PlayerPrefs.SetFloat("spawnx", 20);
+			PlayerPrefs.SetFloat("spawnx", x);
 			PlayerPrefs.SetFloat("spawny", 19);
 			return Open("Level1").Run("wait 5");
 		}

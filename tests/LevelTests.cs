@@ -123,6 +123,25 @@ namespace Tests
 		}
 
 		[Fact]
+		public void FistBreaksOnlyTheBlockInFrontAndTheShovelDigsDown()
+		{
+			using (Game g = new Game())
+			{
+				g.Level("33,2,1,1;33,1,1,1;33,0,1,6;34,3,1,1;35,3,1,1;", 33).Run("touch guiRight 5", "touch guiFist", "wait 0.5", "touch guiFist", "wait 0.5", "touch guiFist", "wait 0.5");
+				Assert.DoesNotContain("34,3,1,1;", PlayerPrefs.GetString("saveListing"));
+				Assert.Contains("35,3,1,1;", PlayerPrefs.GetString("saveListing"));
+				g.Run("touch guiUp", "wait 0.5", "touch guiUp", "wait 0.5");
+				for (int y = 2; y >= 1; y--)
+				{
+					g.Run("touch guiDig", "wait 0.5", "touch guiDig", "wait 0.5", "touch guiDig", "wait 1");
+					Assert.Equal(y, Game.Hero.transform.position.y, 1);
+					Assert.DoesNotContain("33," + y + ",1,1;", PlayerPrefs.GetString("saveListing"));
+				}
+				Assert.Contains("33,0,1,6;", PlayerPrefs.GetString("saveListing"));
+			}
+		}
+
+		[Fact]
 		public void ToolRingChoosesTheToolAndTheActionSwingsIt()
 		{
 			using (Game g = new Game())
@@ -146,6 +165,23 @@ namespace Tests
 				Assert.Null(Game.At("Cube@", 21, 3));
 				Assert.Equal(1, PlayerPrefs.GetInt("mud"));
 				Assert.Equal(1, Mud.currentMud);
+			}
+		}
+
+		[Fact]
+		public void TheHeartAtNoahsDoorRaisesHealthForGood()
+		{
+			using (Game g = new Game())
+			{
+				PlayerPrefs.SetInt("goal1b", 1);
+				g.Level("22,3,0,28;").Run("touch guiRight 8", "wait 0.5");
+				Assert.Contains("sound: upgradeSound", g.Output.ToString());
+				Assert.Equal(30, Game.Hero.health.currentHealth);
+				Assert.Equal(5, PlayerPrefs.GetInt("lifePrefZ"));
+				Assert.Equal(1, PlayerPrefs.GetInt("heart1"));
+				g.Open("Level1").Run("wait 5");
+				Assert.Equal(30, Game.Hero.health.currentHealth);
+				Assert.DoesNotContain(Engine.Objects, o => o.name.StartsWith("Cube@") && o.GetComponent<CollectCoinScript>() && o.GetComponent<CollectCoinScript>().isNewHeart);
 			}
 		}
 

@@ -12,7 +12,7 @@ namespace Tests
 		{
 			using (Game g = new Game())
 			{
-				g.Level("").Run("touch guiLeft 70", "frames 2");
+				g.Level("", 12).Run("touch guiLeft 15", "frames 2");
 				Assert.Equal("Map1", Engine.sceneName);
 				Assert.Equal(new Vector3(7, 3, 0), Game.Hero.transform.position);
 				Assert.Equal(1, PlayerPrefs.GetInt("stageComplete"));

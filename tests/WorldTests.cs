@@ -172,7 +172,7 @@ namespace Tests
 		{
 			using (Game g = new Game())
 			{
-				g.Level("").Run("touch guiRight 65");
+				g.Level("").Run("touch guiRight 35");
 				Assert.NotNull(Game.At("Cube@", 27, 3).GetComponent<Destroy>());
 				g.Run("wait 5.5");
 				Assert.Null(Game.At("Cube@", 27, 3));
