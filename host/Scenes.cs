@@ -350,7 +350,7 @@ namespace Host
 		static GameObject Cloud(float x, float down, float up, GlobCon glob)
 		{
 			GameObject go = Enemy("Cloud", x, down);
-			go.GetComponent<Rigidbody2D>().gravityScale = 0;
+			go.GetComponent<Rigidbody2D>().isKinematic = true;
 			EnemyAIUpDown ai = go.AddComponent<EnemyAIUpDown>();
 			ai.wallDown = down;
 			ai.wallUp = up;
@@ -422,10 +422,11 @@ namespace Host
 			player.ladderCheck = Child(hero, "ladderCheck", 0, 0);
 			player.waterCheck = Child(hero, "waterCheck", 0, -0.3f);
 			player.splashCheck = Child(hero, "splashCheck", 0, -0.5f);
-			player.enemyCheck1 = Child(hero, "enemyCheck1", 0.6f, 0);
+			// As the knock-back reads them: 1 above, 2 behind, 3 and 4 in front (high and low).
+			player.enemyCheck1 = Child(hero, "enemyCheck1", 0, 0.6f);
 			player.enemyCheck2 = Child(hero, "enemyCheck2", -0.6f, 0);
-			player.enemyCheck3 = Child(hero, "enemyCheck3", 0, 0.6f);
-			player.enemyCheck4 = Child(hero, "enemyCheck4", 0, -0.6f);
+			player.enemyCheck3 = Child(hero, "enemyCheck3", 0.6f, 0.25f);
+			player.enemyCheck4 = Child(hero, "enemyCheck4", 0.6f, -0.25f);
 			player.whatIsGround = 1 << Layer("Ground");
 			player.whatIsGroundWater = (1 << Layer("Ground")) | (1 << Layer("Water"));
 			player.whatIsLadder = 1 << Layer("Ladder");

@@ -108,6 +108,46 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WalkingIntoTheSpiderKnocksThePlayerBackAndHeComesToRest()
+		{
+			using (Game g = new Game())
+			{
+				g.Level("");
+				PlayerAnimation hero = Game.Hero;
+				g.Run("touch guiLeft 30", "wait 3");
+				Assert.True(hero);
+				Assert.False(Game.Get<bool>(hero, "fallenA"));
+				Assert.InRange(hero.health.currentHealth, 1, 24);
+				// Thrown back past his start (x 20), and stopped by friction before the floor ends (x 30).
+				Assert.InRange(hero.transform.position.x, 20, 30);
+				Assert.Equal(0, hero.rigidbody2D.velocity.x);
+			}
+		}
+
+		[Fact]
+		public void PunchedCloudKeepsToItsBeatAndDiesToASecondPunch()
+		{
+			using (Game g = new Game())
+			{
+				g.Level("");
+				GameObject cloud = Host.Player.Find("Cloud");
+				// In front of the player (x 20), at the foot of its beat.
+				cloud.transform.position = new Vector3(21.2f, 3, 0);
+				g.Run("touch guiFist");
+				Assert.Equal(1, cloud.GetComponent<HealthScript>().hp);
+				for (int i = 0; i < 150; i++)
+				{
+					g.Run("frames 1");
+					Assert.Equal(21.2f, cloud.transform.position.x, 2);
+					Assert.InRange(cloud.transform.position.y, 2.9f, 6.1f);
+				}
+				while (cloud.transform.position.y > 3.2f) g.Run("frames 1");
+				g.Run("touch guiFist", "frames 2");
+				Assert.False(cloud);
+			}
+		}
+
+		[Fact]
 		public void WolfFollowsAndShootsAlongItsRight()
 		{
 			using (Game g = new Game())

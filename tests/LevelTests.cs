@@ -174,7 +174,7 @@ namespace Tests
 			using (Game g = new Game())
 			{
 				PlayerPrefs.SetInt("goal1b", 1);
-				g.Level("22,3,0,28;").Run("touch guiRight 8", "wait 0.5");
+				g.Level("22,3,0,28;").Run("touch guiRight 9", "wait 0.5");
 				Assert.Contains("sound: upgradeSound", g.Output.ToString());
 				Assert.Equal(30, Game.Hero.health.currentHealth);
 				Assert.Equal(5, PlayerPrefs.GetInt("lifePrefZ"));

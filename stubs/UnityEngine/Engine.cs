@@ -234,7 +234,7 @@ namespace UnityEngine
 				if (co.done || co.owner.destroyed) { co.done = true; continue; }
 				if (co.endOfFrame != endOfFrame) continue;
 				if (co.waitingOn != null && !co.waitingOn.done) continue;
-				if (co.resumeFrame > frameCount || co.resumeTime > Time.time) continue;
+				if (co.resumeFrame > frameCount || !Due(co.resumeTime)) continue;
 				Advance(co);
 			}
 			coroutines.RemoveAll(co => co.done);
@@ -339,6 +339,10 @@ namespace UnityEngine
 			return value;
 		}
 
+		// A timed wait ends on the first frame within a millisecond of its time, so the clock's float
+		// rounding (which grows with the time run so far) never moves it by a frame.
+		static bool Due(float time) { return time <= Time.time + 0.001f; }
+
 		// ---- Destroy ----
 
 		internal static void ScheduleDestroy(Object obj, float t)
@@ -350,7 +354,7 @@ namespace UnityEngine
 		{
 			foreach (KeyValuePair<Object, float> d in destroys.ToArray())
 			{
-				if (d.Value > Time.time) continue;
+				if (!Due(d.Value)) continue;
 				destroys.Remove(d);
 				if (d.Key) DestroyNow(d.Key);
 			}

@@ -1,5 +1,6 @@
 // Stand-in for Unity 4's 2D physics (Box2D in Unity): plain axis-aligned boxes on a grid, gravity,
-// forces, push-out from solid boxes, trigger enter/exit and OverlapCircle. Not Unity's code.
+// forces, push-out from solid boxes, friction on the ground, trigger enter/exit and OverlapCircle.
+// Not Unity's code.
 using System;
 using System.Collections.Generic;
 
@@ -68,6 +69,7 @@ namespace UnityEngine
 		static readonly Dictionary<long, List<Collider2D>> grid = new Dictionary<long, List<Collider2D>>();
 		static readonly HashSet<KeyValuePair<Collider2D, Collider2D>> touching = new HashSet<KeyValuePair<Collider2D, Collider2D>>();
 		public static Vector2 gravity = new Vector2(0, -9.81f);
+		const float friction = 0.4f;
 
 		static long Key(int x, int y) { return ((long)x << 32) ^ (uint)y; }
 
@@ -155,13 +157,13 @@ namespace UnityEngine
 					foreach (Collider2D other in Near(own.Min, own.Max))
 					{
 						if (other.isTrigger || other.gameObject == body.gameObject || !Overlap(own, other)) continue;
-						PushOut(body, own, other);
+						PushOut(body, own, other, dt);
 					}
 				}
 			}
 		}
 
-		static void PushOut(Rigidbody2D body, Collider2D own, Collider2D other)
+		static void PushOut(Rigidbody2D body, Collider2D own, Collider2D other, float dt)
 		{
 			Vector2 amin = own.Min, amax = own.Max, bmin = other.Min, bmax = other.Max;
 			float left = amax.x - bmin.x, right = bmax.x - amin.x, down = amax.y - bmin.y, up = bmax.y - amin.y;
@@ -176,6 +178,8 @@ namespace UnityEngine
 			{
 				body.transform.position += new Vector3(0, dy, 0);
 				if (v.y * dy < 0) v.y = 0;
+				// Resting on the box: Box2D's default friction (0.4) slows a slide along it.
+				if (dy > 0) v.x = Math.Sign(v.x) * Math.Max(0, Math.Abs(v.x) - friction * -gravity.y * body.gravityScale * dt);
 			}
 			body.velocity = v;
 		}
