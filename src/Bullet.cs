@@ -138,7 +138,7 @@ public class Bullet : MonoBehaviour {
 					
 					int currentBulletInStock = bulletPerStock - (bulletPerStock * i - currentBullet);
 					int bulletPerImage = bulletPerStock / images.Length;
-					int imageIndex = currentBulletInStock / bulletPerImage;
+					int imageIndex = Mathf.Clamp(currentBulletInStock / bulletPerImage, 0, images.Length - 1);
 					if (imageIndex == 0 && currentBulletInStock > 0)
 					{
 						imageIndex = 1;

@@ -3,7 +3,7 @@ using System.Collections;
 
 public class Chest : MonoBehaviour {
 	
-	public static int accumulatedChest;
+	public int accumulatedChest;
 	
 	public int ChestNumber;
 	
@@ -92,7 +92,7 @@ public class Chest : MonoBehaviour {
 		{
 			if(isWood && wood.accWood > 0 && enableswitch) {
 				enableswitch = false;
-				accumulatedChest = wood.accWood;
+				accumulatedChest += wood.accWood;
 				wood.ModifyWood((-1) * wood.accWood);
 				ModifyImages();
 				savechanges();

@@ -120,6 +120,7 @@ public class Food : MonoBehaviour
 		// The subtraction below exceeds the maximum, so the clamp takes food to zero and saves 0.
 		startingFood += 34; //Add food bar for the players
 		PlayerPrefs.SetInt ("foodPrefZ", foodPrefZstart + 34);
+		foodPrefZstart += 34;
 		ModifyFood (-1 * (startingFood + 34)); //Fill all the food bar
 		currentFood = 0; //Set the food back to 0
 		accumulatedFood = 0;
@@ -161,7 +162,7 @@ public class Food : MonoBehaviour
 					// non-empty bar never looks blank.
 					int foodRemaining = foodPerStock - (foodPerStock * foodCounter - currentFood);
 					int sizeFraction = foodPerStock / images.Length;
-					int imageIndex = foodRemaining / sizeFraction;
+					int imageIndex = Mathf.Clamp(foodRemaining / sizeFraction, 0, images.Length - 1);
 					if(imageIndex == 0 && foodRemaining > 0)   // The food can show something as long as the food is not empty. So, we clamp at 1.
 						imageIndex = 1;
 					stock.guiTexture.texture = images[imageIndex];

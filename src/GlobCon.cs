@@ -3,7 +3,7 @@
  * every scene. The "stageComplete" count unlocks Stage1 to Stage6 cumulatively, the "tool" count
  * unlocks pick, shovel and axe in that order, and "somevariable" sets NotDemo. Start then moves
  * each creature whose stage condition and inspector check flag both hold to this object's
- * position. The Add methods set a flag and overwrite the matching preference, so progress persists
+ * position. The Add methods set a flag and raise the matching preference, so progress persists
  * only through these keys.
  */
 using UnityEngine;
@@ -122,53 +122,53 @@ public class GlobCon : MonoBehaviour
 	public void AddPick()
 	{	
 		havePick = true;
-		// The key is overwritten, not raised: calling AddPick after AddAxe stores 1, and the next
-		// Start then grants only the pick.
-		PlayerPrefs.SetInt ("tool", 1);
+		// The key only rises: calling AddPick after AddAxe keeps 3, and the next Start still grants
+		// all three.
+		PlayerPrefs.SetInt ("tool", Mathf.Max (PlayerPrefs.GetInt ("tool"), 1));
 	}
 	public void AddShovel()
 	{	
 		haveShovel = true;
-		PlayerPrefs.SetInt ("tool", 2);
+		PlayerPrefs.SetInt ("tool", Mathf.Max (PlayerPrefs.GetInt ("tool"), 2));
 	}
 	public void AddAxe()
 	{	
 		haveAxe = true;
-		PlayerPrefs.SetInt ("tool", 3);
+		PlayerPrefs.SetInt ("tool", Mathf.Max (PlayerPrefs.GetInt ("tool"), 3));
 	}
 
 
 	public void AddStage1() 
 	{	
 		Stage1 = true;
-		// The same overwrite rule as the tools applies; the stored count decides which stages
-		// Start unlocks.
-		PlayerPrefs.SetInt ("stageComplete", 1);
+		// The same rule as the tools applies: the stored count only rises, and it decides which
+		// stages Start unlocks.
+		PlayerPrefs.SetInt ("stageComplete", Mathf.Max (PlayerPrefs.GetInt ("stageComplete"), 1));
 	}
 	public void AddStage2() 
 	{	
 		Stage2 = true;
-		PlayerPrefs.SetInt ("stageComplete", 2);
+		PlayerPrefs.SetInt ("stageComplete", Mathf.Max (PlayerPrefs.GetInt ("stageComplete"), 2));
 	}
 	public void AddStage3() 
 	{	
 		Stage3 = true;
-		PlayerPrefs.SetInt ("stageComplete", 3);
+		PlayerPrefs.SetInt ("stageComplete", Mathf.Max (PlayerPrefs.GetInt ("stageComplete"), 3));
 	}
 	public void AddStage4() 
 	{	
 		Stage4 = true;
-		PlayerPrefs.SetInt ("stageComplete", 4);
+		PlayerPrefs.SetInt ("stageComplete", Mathf.Max (PlayerPrefs.GetInt ("stageComplete"), 4));
 	}
 	public void AddStage5() 
 	{	
 		Stage5 = true;
-		PlayerPrefs.SetInt ("stageComplete", 5);
+		PlayerPrefs.SetInt ("stageComplete", Mathf.Max (PlayerPrefs.GetInt ("stageComplete"), 5));
 	}
 	public void AddStage6() 
 	{	
 		Stage6 = true;
-		PlayerPrefs.SetInt ("stageComplete", 6);
+		PlayerPrefs.SetInt ("stageComplete", Mathf.Max (PlayerPrefs.GetInt ("stageComplete"), 6));
 	}
 
 

@@ -109,6 +109,7 @@ public class Metal : MonoBehaviour
 	{
 		startingMetal+=34;
 		PlayerPrefs.SetInt("metalPrefZ", metalPrefZstart + 34);
+		metalPrefZstart+=34;
 		ModifyMetal((-1) * (startingMetal + 34));
 		currentMetal = 0;
 		accumulatedMetal = 0;
@@ -156,7 +157,7 @@ public class Metal : MonoBehaviour
 				{
 					int curStock = metalPerStock - ((metalPerStock * stockNum) - currentMetal);
 					int perImage = metalPerStock / images.Length;
-					int imageNum = curStock / perImage;
+					int imageNum = Mathf.Clamp(curStock / perImage, 0, images.Length - 1);
 					if (imageNum == 0 && curStock > 0) imageNum = 1;
 					
 					stock.guiTexture.texture = images[imageNum];

@@ -109,6 +109,7 @@ public class Mud : MonoBehaviour
 	{
 		startingMud+=34;
 		PlayerPrefs.SetInt("MudPrefZ", MudPrefZstart + 34);
+		MudPrefZstart+=34;
 		ModifyMud((-1) * (startingMud + 34));
 		currentMud = 0;
 		accumulatedMud = 0;
@@ -156,7 +157,7 @@ public class Mud : MonoBehaviour
 				{
 					int curStock = MudPerStock - ((MudPerStock * stockNum) - currentMud);
 					int perImage = MudPerStock / images.Length;
-					int imageNum = curStock / perImage;
+					int imageNum = Mathf.Clamp(curStock / perImage, 0, images.Length - 1);
 					if (imageNum == 0 && curStock > 0) imageNum = 1;
 					
 					stock.guiTexture.texture = images[imageNum];

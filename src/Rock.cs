@@ -92,6 +92,7 @@ public class Rock : MonoBehaviour {
 	public void AddMaxRock() {
 		startingRock = startingRock + 34;
 		PlayerPrefs.SetInt("rockPrefZ", rockPrefZstart + 34);
+		rockPrefZstart += 34;
 		ModifyRock(-1 * (startingRock + 34));
 		currentRock = 0;
 		accumulatedRock = 0;
@@ -127,7 +128,7 @@ public class Rock : MonoBehaviour {
 				} else {
 					int remainder = rockPerStock - ((rockPerStock * i) - currentRock);
 					int scalar = rockPerStock / images.Length;
-					int index = remainder / scalar;
+					int index = Mathf.Clamp(remainder / scalar, 0, images.Length - 1);
 					
 					if(index == 0 && remainder > 0) {
 						index = 1;

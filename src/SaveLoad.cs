@@ -18,7 +18,7 @@ public static class SaveLoad {
 	public static void LoadCurrent() {
 		if(File.Exists(Application.persistentDataPath + "/savedGame.gd")) {
 			BinaryFormatter bf = new BinaryFormatter();
-			FileStream file =File.Open(Application.persistentDataPath + "/savedGame.gd", FileMode.Open);
+			using FileStream file =File.Open(Application.persistentDataPath + "/savedGame.gd", FileMode.Open);
 			SaveLoad.savedGame = (Game)bf.Deserialize(file);
 			file.Close();
 		}
@@ -34,7 +34,7 @@ public static class SaveLoad {
 	public static void Load() {
 		if(File.Exists(Application.persistentDataPath + "/savedGames.gd")) {
 			BinaryFormatter bf = new BinaryFormatter();
-			FileStream file =File.Open(Application.persistentDataPath + "/savedGames.gd", FileMode.Open);
+			using FileStream file =File.Open(Application.persistentDataPath + "/savedGames.gd", FileMode.Open);
 			SaveLoad.savedGames = (List<Game>)bf.Deserialize(file);
 			file.Close();
 		}

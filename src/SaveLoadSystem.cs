@@ -56,7 +56,7 @@ public class SaveLoadSystem : MonoBehaviour {
 		//tell it what datatype you want to load
 		XmlSerializer serializer = new XmlSerializer(typeof(BuildingInfo));
 		//create a stream to read from the file
-		TextReader textReader = new StreamReader(filename);
+		using TextReader textReader = new StreamReader(filename);
 		XmlReaderSettings settings = new XmlReaderSettings();
 		settings.XmlResolver = null;
 		XmlReader xmlReader = XmlReader.Create(textReader, settings);

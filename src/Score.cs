@@ -92,6 +92,7 @@ public class Score : MonoBehaviour {
 	public void AddMaxScore() {
 		startingScore = startingScore + 34;
 		PlayerPrefs.SetInt("scorePrefZ", scorePrefZstart + 34);
+		scorePrefZstart += 34;
 		ModifyScore(-1 * (startingScore + 34));
 		currentScore = 0;
 		accumulatedScore = 0;
@@ -133,7 +134,7 @@ public class Score : MonoBehaviour {
 				} else {
 					int remainder = scorePerStock - ((scorePerStock * i) - currentScore);
 					int scalar = scorePerStock / images.Length;
-					int index = remainder / scalar;
+					int index = Mathf.Clamp(remainder / scalar, 0, images.Length - 1);
 					
 					if(index == 0 && remainder > 0) {
 						index = 1;

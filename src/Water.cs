@@ -129,6 +129,7 @@ public class Water : MonoBehaviour {
 	{
 		startingWater+=34;
 		PlayerPrefs.SetInt("waterPrefZ",waterPrefZstart+34);
+		waterPrefZstart+=34;
 		// Subtracting more than the capacity drains the amount to 0 through the clamp and saves 0.
 		// The extra stock appears only when BeginWater next reads waterPrefZ.
 		ModifyWater((-1*(startingWater+34)));
@@ -183,7 +184,7 @@ public class Water : MonoBehaviour {
 				// looks empty, and every later stock shows images[0].
 				int currentStock = waterPerStock - ((waterPerStock * iter) - currentWater);
 				int currentPartSize = waterPerStock / images.Length;
-				int stockImageNumberToUse = currentStock / currentPartSize;
+				int stockImageNumberToUse = Mathf.Clamp(currentStock / currentPartSize, 0, images.Length - 1);
 				if(stockImageNumberToUse == 0 && currentStock > 0)
 				{
 					stockImageNumberToUse = 1;

@@ -128,6 +128,7 @@ public class Wood : MonoBehaviour {
 	{
 		startingWood += 34;
 		PlayerPrefs.SetInt("woodPrefZ", woodPrefZstart + 34);
+		woodPrefZstart += 34;
 		ModifyWood(-1 * (startingWood + 34));
 		currentWood = 0;
 		accumulatedWood = 0;
@@ -194,7 +195,7 @@ public class Wood : MonoBehaviour {
 					//Calculates the amount of wood each draining image is representing
 					int imageStock = (woodPerStock/images.Length);
 					//Calculates the rank of the image we need to display
-					int imageIndex = lastWood / imageStock;
+					int imageIndex = Mathf.Clamp(lastWood / imageStock, 0, images.Length - 1);
 					//Forces it to display the smallest image which is not the empty one (for esthetics!)
 					if(imageIndex == 0 && lastWood > 0)
 						imageIndex = 1;

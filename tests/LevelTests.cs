@@ -222,6 +222,21 @@ namespace Tests
 		}
 
 		[Fact]
+		public void PartFilledBarsShowAnImageWhateverTheirImageCount()
+		{
+			using (Game g = new Game())
+			{
+				g.Level("");
+				WeaponScript w = Game.Weapon;
+				Texture[] five = { new Texture(), new Texture(), new Texture(), new Texture(), new Texture() };
+				w.wood.images = w.rock.images = w.mud.images = w.metal.images = w.rare.images = w.food.images = w.water.images = w.bullet.images = five;
+				w.wood.ModifyWood(33); w.rock.ModifyRock(33); w.mud.ModifyMud(33); w.metal.ModifyMetal(33);
+				w.rare.ModifyScore(33); w.food.ModifyFood(33); w.water.ModifyWater(33); w.bullet.ModifyBullet(-1);
+				Assert.Equal(five[4], Game.Get<System.Collections.ArrayList>(w.wood, "stocks").Cast<Transform>().First().guiTexture.texture);
+			}
+		}
+
+		[Fact]
 		public void BulletRefillsOneEveryFiveSeconds()
 		{
 			using (Game g = new Game())
@@ -247,7 +262,16 @@ namespace Tests
 				glob.AddLife();
 				Assert.Equal(24, PlayerPrefs.GetInt("ammoPrefZ"));
 				Assert.Equal(10, PlayerPrefs.GetInt("lifePrefZ"));
+				WeaponScript w = Game.Weapon;
+				for (int i = 0; i < 2; i++)
+				{
+					w.wood.AddMaxWood(); w.rock.AddMaxRock(); w.mud.AddMaxMud(); w.metal.AddMaxMetal();
+					w.rare.AddMaxScore(); w.food.AddMaxFood(); w.water.AddMaxWater();
+				}
+				string[] bars = { "woodPrefZ", "rockPrefZ", "MudPrefZ", "metalPrefZ", "scorePrefZ", "foodPrefZ", "waterPrefZ" };
+				Assert.All(bars, key => Assert.Equal(68, PlayerPrefs.GetInt(key)));
 				g.Open("Level1").Run("wait 5");
+				Assert.Equal(136, Game.Weapon.wood.maxWood);
 				Assert.Equal(60, Game.Hero.glob.ammoPref);
 				Assert.Equal(35, Game.Hero.health.currentHealth);
 				Assert.Equal(60, Game.Weapon.bullet.maxBullet);

@@ -73,6 +73,8 @@ namespace Tests
 				GlobCon glob = Game.Hero.glob;
 				glob.AddAxe();
 				glob.AddStage4();
+				glob.AddPick();
+				glob.AddStage1();
 				glob.Save();
 				Assert.Equal(3, PlayerPrefs.GetInt("tool"));
 				Assert.Equal(4, PlayerPrefs.GetInt("stageComplete"));
@@ -200,6 +202,10 @@ namespace Tests
 				Assert.Equal("Level1", SaveLoad.savedGames[0].levelDesign);
 				Assert.True(SaveLoad.savedGame.hasSave);
 				Assert.True(File.Exists(Path.Combine(Application.persistentDataPath, "savedGames.gd")));
+				string corrupt = Path.Combine(Application.persistentDataPath, "savedGames.gd");
+				File.WriteAllText(corrupt, "not a save");
+				Assert.ThrowsAny<System.Exception>(() => SaveLoad.Load());
+				File.Open(corrupt, FileMode.Open).Close();
 			}
 		}
 	}

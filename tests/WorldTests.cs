@@ -112,6 +112,24 @@ namespace Tests
 		}
 
 		[Fact]
+		public void EachChestKeepsItsOwnWoodAndAddsWhatIsCarriedIn()
+		{
+			using (Game g = new Game())
+			{
+				PlayerPrefs.SetInt("ChestWood2", 5);
+				PlayerPrefs.SetInt("ChestWood3", 9);
+				PlayerPrefs.SetInt("wood", 3);
+				g.Level("22,3,2,52;40,3,3,52;");
+				Assert.Equal(5, Game.At("Cube@", 22, 3).GetComponent<Chest>().accumulatedChest);
+				Assert.Equal(9, Game.At("Cube@", 40, 3).GetComponent<Chest>().accumulatedChest);
+				g.Run("touch guiRight 8", "wait 0.5");
+				Assert.Equal(8, PlayerPrefs.GetInt("ChestWood2"));
+				Assert.Equal(9, PlayerPrefs.GetInt("ChestWood3"));
+				Assert.Equal(0, PlayerPrefs.GetInt("wood"));
+			}
+		}
+
+		[Fact]
 		public void ChestSpriteStepsWithTheAmount()
 		{
 			using (Game g = new Game())
@@ -122,7 +140,7 @@ namespace Tests
 				Sprite[] expected = { chest.sprite1, chest.sprite2, chest.sprite3, chest.sprite3, chest.sprite4, chest.sprite5, chest.sprite6, chest.sprite7 };
 				for (int i = 0; i < amounts.Length; i++)
 				{
-					Chest.accumulatedChest = amounts[i];
+					chest.accumulatedChest = amounts[i];
 					chest.ModifyImages();
 					Assert.Equal(expected[i], chest.GetComponent<SpriteRenderer>().sprite);
 				}
