@@ -244,6 +244,7 @@ namespace Host
 			{
 				Bed bed = block.AddComponent<Bed>();
 				bed.playerCheck = block.transform;
+				bed.playerRadius = 0.6f;
 				bed.whatIsPlayer = toPlayer;
 				bed.bullet = bars.bullet;
 				bed.wpn = player.GetComponent<WeaponScript>();
@@ -299,7 +300,7 @@ namespace Host
 		static Transform Swing(string name, bool left, bool enemy = false, bool down = false)
 		{
 			GameObject go = new GameObject(name) { layer = Layer(enemy ? "Enemy" : "Default") };
-			// Attack makes both swings and moves one; the other, left here, expires (x past weaponRight).
+			// Attack clones the swing for the facing onto the player; this template stays inert here.
 			go.transform.position = new Vector3(10, -100, 0);
 			go.AddComponent<Rigidbody2D>().isKinematic = true;
 			BoxCollider2D box = go.AddComponent<BoxCollider2D>();

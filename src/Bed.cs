@@ -19,6 +19,7 @@ public class Bed : MonoBehaviour {
 		
 		playered = Physics2D.OverlapCircle(playerCheck.position, playerRadius, whatIsPlayer);
 		
+		if (playered) {
 		bullet.ModifyBullet(bullet.maxBullet);
 		wpn.ammo = 24;
 
@@ -26,6 +27,7 @@ public class Bed : MonoBehaviour {
 		PlayerPrefs.SetFloat("spawny", transform.position.y);
 
 		PlayerPrefs.SetInt("spawn", 1);
+		}
 		
 	}
 	

@@ -46,7 +46,7 @@ public class HealthScript : MonoBehaviour{
             craftmode=true;
         }
         changed = false;
-            if (!isEnemy && !isEnemy)
+            if (!isEnemy && !isItem)
             {
                 hp = hhp;
 
@@ -261,7 +261,7 @@ public class HealthScript : MonoBehaviour{
      
         if (oddsoutof10badguy > 0 && isReplaceBadGuy==true && !easymode)
         {
-            int r = Random.Range(oddsoutof10badguy, 10);
+            int r = Random.Range(1, 11);
             if (r <= oddsoutof10badguy) {
                 CloneAndPlace2(transform.position, replacebadguy);
                 CloneAndPlace2(transform.position, replace); }

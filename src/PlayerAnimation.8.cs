@@ -195,6 +195,8 @@ public partial class PlayerAnimation:MonoBehaviour
 									weapon.canShoot = false;
 									anim.SetBool("Throw",false);
 									StartCoroutine("EatSleepTip");
+									doShoot = false;
+									doChange = false;
 								}
 								}
 								else 

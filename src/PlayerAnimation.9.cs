@@ -1059,7 +1059,7 @@ public partial class PlayerAnimation : MonoBehaviour
 
 			if(InvDown.Back && enableSwitch && doShoot)
 			{
-				InvDown.Back = false; InvDown.Farm = true; enableSwitch = false;
+				InvDown.Back = false; InvDown.Farm = true; enableSwitch = false; guiChain1.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				Selection.position = oldPosition; doFarm = false; doShoot = false; 
 				WeaponScript find = GetComponent<WeaponScript>();
 				find.savechanges();

@@ -196,20 +196,20 @@ if(!isGrounded1 || !isGrounded2 || !isGrounded3)
 		}
 		else if(isSeed2)
 		{
-			CloneAndPlaceSeed(transform.position, SeedGrow2);
 		cubeType = 71;
+			CloneAndPlaceSeed(transform.position, SeedGrow2);
 		Destroy(gameObject);
 		}
 		else if(isSeed3)
 		{
-			CloneAndPlaceSeed(transform.position, SeedGrow3);
 		cubeType = 72;
+			CloneAndPlaceSeed(transform.position, SeedGrow3);
 		Destroy(gameObject);
 		}
 		else if(isSeed4)
 		{
-			CloneAndPlaceSeed(transform.position, SeedGrow4);
 		cubeType = 73;
+			CloneAndPlaceSeed(transform.position, SeedGrow4);
 		Destroy(gameObject);
 		}
 		yield return new WaitForSeconds(0.2f);

@@ -45,19 +45,19 @@ public partial class WeaponScript : MonoBehaviour
 					
 					SoundEffectsHelper.Instance.MakeExplosionSound ();
 
-					// One instance of the right prefab and one of the left prefab are created up
-					// front. The facing test then picks which of the two is moved onto the holder.
-					Transform shotTransform = Instantiate (shotPrefab) as Transform;
+					// The facing test picks which of the two prefabs, right or left, is instantiated
+					// on the holder.
+					Transform shotTransform = null;
 					
 					// Assign position
-					Transform shotTransformL = Instantiate (shotPrefabLeft) as Transform;
+					Transform shotTransformL = null;
 					
 					// facingRightWeaponW is a bool, so exactly one of the two arms runs. The
 					// else-if with == false behaves like a plain else.
 					if (facingRightWeaponW == true) {
-						shotTransform.position = transform.position;
+						shotTransform = Instantiate (shotPrefab, transform.position, Quaternion.identity) as Transform;
 					} else if (facingRightWeaponW == false) {
-						shotTransformL.position = transform.position;
+						shotTransformL = Instantiate (shotPrefabLeft, transform.position, Quaternion.identity) as Transform;
 					}
 					
 					// ammo is re-read from bullet.currentBullet right after ModifyBullet(-1). The
@@ -75,18 +75,16 @@ public partial class WeaponScript : MonoBehaviour
 					
 					SoundEffectsHelper.Instance.MakeExplosionSound ();
 					
-					// The right-facing pick prefab is instantiated before the facing is checked.
-					// Its left counterpart follows, and only the one matching the facing is
-					// repositioned.
-					Transform shotTransform = Instantiate (shotPick) as Transform;
+					// Only the pick prefab matching the facing is instantiated, on the holder.
+					Transform shotTransform = null;
 					
 					// Assign position
-					Transform shotTransformL = Instantiate (shotPickLeft) as Transform;
+					Transform shotTransformL = null;
 					
 					if (facingRightWeaponW == true) {
-						shotTransform.position = transform.position;
+						shotTransform = Instantiate (shotPick, transform.position, Quaternion.identity) as Transform;
 					} else if (facingRightWeaponW == false) {
-						shotTransformL.position = transform.position;
+						shotTransformL = Instantiate (shotPickLeft, transform.position, Quaternion.identity) as Transform;
 					}
 					
 					// Spends one bullet per pick swing and mirrors the remaining count back into
@@ -101,15 +99,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					SoundEffectsHelper.Instance.MakeExplosionSound ();
 					
-					Transform shotTransform = Instantiate (shotDig) as Transform;
+					Transform shotTransform = null;
 					
 					// Assign position
-					Transform shotTransformL = Instantiate (shotDigLeft) as Transform;
+					Transform shotTransformL = null;
 					
 					if (facingRightWeaponW == true) {
-						shotTransform.position = transform.position;
+						shotTransform = Instantiate (shotDig, transform.position, Quaternion.identity) as Transform;
 					} else if (facingRightWeaponW == false) {
-						shotTransformL.position = transform.position;
+						shotTransformL = Instantiate (shotDigLeft, transform.position, Quaternion.identity) as Transform;
 					}
 					
 					// The bullet count is mirrored into ammo here too, so a shovel swing at ammo 1
@@ -124,15 +122,15 @@ public partial class WeaponScript : MonoBehaviour
 				if (Fist && canShoot) {
 					canShoot = false;
 					
-					Transform shotTransform = Instantiate (shotFist) as Transform;
+					Transform shotTransform = null;
 					
 					// Assign position
-					Transform shotTransformL = Instantiate (shotFistLeft) as Transform;
+					Transform shotTransformL = null;
 					
 					if (facingRightWeaponW == true) {
-						shotTransform.position = transform.position;
+						shotTransform = Instantiate (shotFist, transform.position, Quaternion.identity) as Transform;
 					} else if (facingRightWeaponW == false) {
-						shotTransformL.position = transform.position;
+						shotTransformL = Instantiate (shotFistLeft, transform.position, Quaternion.identity) as Transform;
 					}
 					
 					// Even though Fist ignores the ammo gate, this still passes -1 to bullet and
@@ -161,12 +159,12 @@ public partial class WeaponScript : MonoBehaviour
 					// The pour effect is spawned and a bullet spent on every call that reaches
 					// here, before the water-stock and bucket checks. canShoot is not cleared at
 					// this point.
-					Transform shotTransform = Instantiate (Watert) as Transform;
-					Transform shotTransformb = Instantiate (Waterb) as Transform;
+					Transform shotTransform = null;
+					Transform shotTransformb = null;
 					if (facingRightWeaponW == true) {
-						shotTransform.position = transform.position;
+						shotTransform = Instantiate (Watert, transform.position, Quaternion.identity) as Transform;
 					} else if (facingRightWeaponW == false) {
-						shotTransformb.position = transform.position;
+						shotTransformb = Instantiate (Waterb, transform.position, Quaternion.identity) as Transform;
 					}
 					// Pouring costs a bullet even when no water block results, and ammo is
 					// refreshed from bullet like in the tool branches.
@@ -182,8 +180,8 @@ public partial class WeaponScript : MonoBehaviour
 						// space check that follows refuses the cell.
 						canShoot = false;
 						
-						Transform shotTransform1 = Instantiate (WaterBlockt) as Transform;
-						Transform shotTransform2 = Instantiate (WaterBlockt) as Transform;
+						Transform shotTransform1 = null;
+						Transform shotTransform2 = null;
 
 						if (facingRightWeaponW == true) {
 							// Right-facing target cell: the holder's x and y are rounded to the
@@ -197,7 +195,7 @@ public partial class WeaponScript : MonoBehaviour
 							// without a message: no water is spent, no sound plays and no entry is
 							// recorded, although canShoot is already cleared.
 							if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-								shotTransform1.position = (Vector3)floorPos;
+								shotTransform1 = Instantiate (WaterBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
 								// Each placed water block takes 68 from the water store, far more
 								// than the single unit every other block costs.
 								water.ModifyWater (-68);
@@ -224,7 +222,7 @@ public partial class WeaponScript : MonoBehaviour
 							// The same radius-5 occupancy test applies on the left side, measured
 							// around floorPosL.
 							if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-								shotTransform2.position = (Vector3)floorPosL;
+								shotTransform2 = Instantiate (WaterBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 								water.ModifyWater (-68);
 								
@@ -245,16 +243,16 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					// Two copies of Mudt are made; the facing test picks which one gets a position
-					// and a collider.
-					Transform shotTransform5 = Instantiate (Mudt) as Transform;
-					Transform shotTransform6 = Instantiate (Mudt) as Transform;
+					// The facing test picks which of the two Mudt copies is made, placed and given a
+					// collider.
+					Transform shotTransform5 = null;
+					Transform shotTransform6 = null;
 
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform5.position = (Vector3)floorPos;
+							shotTransform5 = Instantiate (Mudt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// A BoxCollider2D is attached after positioning, so the placed tile
 							// takes part in 2D collisions. Branches that skip this step are the
 							// ones that record 0 in the third field.
@@ -272,7 +270,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y = Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform6.position = (Vector3)floorPosL;
+							shotTransform6 = Instantiate (Mudt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							// The left copy gets the same collider, so mud is solid whichever way
 							// the holder faces.
@@ -292,14 +290,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform7 = Instantiate (Grasst) as Transform;
-					Transform shotTransform8 = Instantiate (Grasst) as Transform;
+					Transform shotTransform7 = null;
+					Transform shotTransform8 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform7.position = (Vector3)floorPos;
+							shotTransform7 = Instantiate (Grasst, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The collider makes the grass tile solid, matching the 1 written into
 							// its entry below.
 							Collider col = shotTransform7.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
@@ -321,7 +319,7 @@ public partial class WeaponScript : MonoBehaviour
 						// When the left cell is occupied, no mud is spent and strEdit is
 						// unchanged, but the call still counts as used.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform8.position = (Vector3)floorPosL;
+							shotTransform8 = Instantiate (Grasst, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							Collider col = shotTransform8.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							mud.ModifyMud (-1);
@@ -342,14 +340,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Sandt) as Transform;
-					Transform shotTransform10 = Instantiate (Sandt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Sandt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The collider is added only after the position is set, so the new
 							// component belongs to the object already at the cell.
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
@@ -370,7 +368,7 @@ public partial class WeaponScript : MonoBehaviour
 						// The left placement repeats the check, spend, sound and record sequence,
 						// using floorPosL.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Sandt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							
@@ -393,8 +391,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (SandBlockt) as Transform;
-					Transform shotTransform10 = Instantiate (SandBlockt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -402,7 +400,7 @@ public partial class WeaponScript : MonoBehaviour
 						// When CheckSphere reports nothing, the block is positioned, given a
 						// collider and charged one mud, in that order.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (SandBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							mud.ModifyMud (-1);
 							
@@ -421,7 +419,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// The left cell is tested with the same radius of 5.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (SandBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							
@@ -445,8 +443,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (SandBackt) as Transform;
-					Transform shotTransform10 = Instantiate (SandBackt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -454,7 +452,7 @@ public partial class WeaponScript : MonoBehaviour
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
 							// Positioning without AddComponent leaves this object with whatever
 							// colliders its prefab already has.
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (SandBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -473,7 +471,7 @@ public partial class WeaponScript : MonoBehaviour
 						// Left-facing variant of the sand back; it spends mud and records the same
 						// code.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (SandBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -495,8 +493,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (SandWindowt) as Transform;
-					Transform shotTransform10 = Instantiate (SandWindowt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -504,7 +502,7 @@ public partial class WeaponScript : MonoBehaviour
 						// A collider near the cell, including one already on a window or wall,
 						// blocks this placement entirely.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (SandWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -523,7 +521,7 @@ public partial class WeaponScript : MonoBehaviour
 						// Left-facing sand window; it charges one mud only when the cell passes
 						// the check.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (SandWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -546,15 +544,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (SandLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (SandLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing cell check for the sand left piece.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (SandLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -572,7 +570,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing cell check for the same piece.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (SandLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -594,8 +592,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (SandRightt) as Transform;
-					Transform shotTransform10 = Instantiate (SandRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -603,7 +601,7 @@ public partial class WeaponScript : MonoBehaviour
 						// Once the check passes, the sequence below is: position, spend one mud,
 						// build sound, record.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (SandRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -621,7 +619,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing placement of the sand right piece.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (SandRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -643,8 +641,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Potteryt) as Transform;
-					Transform shotTransform10 = Instantiate (Potteryt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -652,7 +650,7 @@ public partial class WeaponScript : MonoBehaviour
 						// A refused cell costs nothing but still ends this call's action, since
 						// canShoot was cleared above.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Potteryt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -670,7 +668,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing pottery placement, using floorPosL.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Potteryt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -692,14 +690,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Rockt) as Transform;
-					Transform shotTransform10 = Instantiate (Rockt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Rockt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// Rock tiles get a BoxCollider2D like the mud, grass and sand blocks.
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							rock.ModifyRock (-1);
@@ -719,7 +717,7 @@ public partial class WeaponScript : MonoBehaviour
 						// Left-facing rock cell: the same rounding and offsets as the other
 						// branches.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Rockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							rock.ModifyRock (-1);
@@ -741,14 +739,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (StoneBrickt) as Transform;
-					Transform shotTransform10 = Instantiate (StoneBrickt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (StoneBrickt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The collider is attached before the rock is charged; both happen
 							// only after the space check passes.
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
@@ -769,7 +767,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone brick placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (StoneBrickt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							rock.ModifyRock (-1);
@@ -792,8 +790,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (StoneBackt) as Transform;
-					Transform shotTransform10 = Instantiate (StoneBackt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -801,7 +799,7 @@ public partial class WeaponScript : MonoBehaviour
 						// The space check happens before any rock is spent, so a blocked back
 						// piece leaves the rock count unchanged.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (StoneBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -819,7 +817,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone back placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (StoneBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							rock.ModifyRock (-1);
 							
@@ -840,15 +838,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (StoneLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (StoneLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing cell test for the stone left piece.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (StoneLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -866,7 +864,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing cell test for the stone left piece.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (StoneLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -887,8 +885,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (StoneRightt) as Transform;
-					Transform shotTransform10 = Instantiate (StoneRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -896,7 +894,7 @@ public partial class WeaponScript : MonoBehaviour
 						// Placement, spend, sound and record happen together or not at all,
 						// depending on this check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (StoneRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -914,7 +912,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone right placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (StoneRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -935,8 +933,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (StoneWindow1t) as Transform;
-					Transform shotTransform10 = Instantiate (StoneWindow1t) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -944,7 +942,7 @@ public partial class WeaponScript : MonoBehaviour
 						// Like every placement, the window's cell is checked with a radius of 5
 						// rather than the width of a single cell.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (StoneWindow1t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -962,7 +960,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing StoneWindow1 placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (StoneWindow1t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -984,15 +982,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (StoneWindow2t) as Transform;
-					Transform shotTransform10 = Instantiate (StoneWindow2t) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for StoneWindow2.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (StoneWindow2t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1011,7 +1009,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing StoneWindow2 placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (StoneWindow2t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1033,15 +1031,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (LadderStonet) as Transform;
-					Transform shotTransform10 = Instantiate (LadderStonet) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ladder cell check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (LadderStonet, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1059,7 +1057,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone ladder placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (LadderStonet, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1081,14 +1079,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform11 = Instantiate (Wood1t) as Transform;
-					Transform shotTransform12 = Instantiate (Wood1t) as Transform;
+					Transform shotTransform11 = null;
+					Transform shotTransform12 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform11.position = (Vector3)floorPos;
+							shotTransform11 = Instantiate (Wood1t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The wood block gets a BoxCollider2D, matching the 1 in its entry.
 							Collider col = shotTransform11.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							wood.ModifyWood (-1);
@@ -1108,7 +1106,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Wood1 placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform12.position = (Vector3)floorPosL;
+							shotTransform12 = Instantiate (Wood1t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							Collider col = shotTransform12.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							wood.ModifyWood (-1);
 							
@@ -1128,14 +1126,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (Wood2t) as Transform;
-					Transform shotTransform14 = Instantiate (Wood2t) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (Wood2t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The collider is added to the right-facing copy; the left copy gets
 							// its own in the other arm.
 							Collider col = shotTransform13.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
@@ -1155,7 +1153,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Wood2 placement, with its own collider.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (Wood2t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							Collider col = shotTransform14.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							wood.ModifyWood (-1);
 							
@@ -1177,14 +1175,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (Cactust) as Transform;
-					Transform shotTransform14 = Instantiate (Cactust) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (Cactust, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The cactus is one of the solid placements, so it collides like a
 							// block.
 							Collider col = shotTransform13.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
@@ -1204,7 +1202,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing cactus placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (Cactust, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							Collider col = shotTransform14.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							wood.ModifyWood (-1);
 							
@@ -1226,15 +1224,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (Tablet) as Transform;
-					Transform shotTransform14 = Instantiate (Tablet) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Furniture uses the same radius-5 occupancy check as blocks.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (Tablet, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1252,7 +1250,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing table placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (Tablet, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1272,15 +1270,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (Chairt) as Transform;
-					Transform shotTransform14 = Instantiate (Chairt) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing chair cell check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (Chairt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1298,7 +1296,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing chair placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (Chairt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1320,15 +1318,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (ChairRightt) as Transform;
-					Transform shotTransform14 = Instantiate (ChairRightt) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for ChairRight.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (ChairRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1346,7 +1344,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ChairRight placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (ChairRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1367,15 +1365,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (Bedt) as Transform;
-					Transform shotTransform14 = Instantiate (Bedt) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing bed cell check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (Bedt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1393,7 +1391,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing bed placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (Bedt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1414,15 +1412,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (BedRightt) as Transform;
-					Transform shotTransform14 = Instantiate (BedRightt) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing BedRight check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (BedRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1441,7 +1439,7 @@ public partial class WeaponScript : MonoBehaviour
 						// Left-facing BedRight placement; the steps below are the same as on the
 						// right, just packed tighter.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (BedRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1457,15 +1455,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (Doort) as Transform;
-					Transform shotTransform14 = Instantiate (Doort) as Transform;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y = Mathf.Round (transform.position.y) + i;
 						// Right-facing door cell check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (Doort, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1483,7 +1481,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y = Mathf.Round (transform.position.y) + i;
 						// Left-facing door placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (Doort, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1524,13 +1522,8 @@ public partial class WeaponScript : MonoBehaviour
 					// instance exists.
 					canShoot = false;
 					
-					Transform shotTransform13 = Instantiate (Chestt) as Transform;
-					// Both instances are given the same number in HealthScript.cubetype, so
-					// whichever one gets moved carries it. The prefab must have a HealthScript
-					// component for these lines to succeed.
-					shotTransform13.GetComponent<HealthScript> ().cubetype = c;
-					Transform shotTransform14 = Instantiate (Chestt) as Transform;
-					shotTransform14.GetComponent<HealthScript> ().cubetype = c;
+					Transform shotTransform13 = null;
+					Transform shotTransform14 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -1538,7 +1531,10 @@ public partial class WeaponScript : MonoBehaviour
 						// On a refused cell, ChestNumber has already moved on while no wood is
 						// spent and no entry is written.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13.position = (Vector3)floorPos;
+							shotTransform13 = Instantiate (Chestt, (Vector3)floorPos, Quaternion.identity) as Transform;
+							// The placed chest carries the number in HealthScript.cubetype. The
+							// prefab must have a HealthScript component for this line to succeed.
+							shotTransform13.GetComponent<HealthScript> ().cubetype = c;
 							
 							wood.ModifyWood (-1);
 							
@@ -1556,7 +1552,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing chest placement uses the same number c.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14.position = (Vector3)floorPosL;
+							shotTransform14 = Instantiate (Chestt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+							shotTransform14.GetComponent<HealthScript> ().cubetype = c;
 							
 							wood.ModifyWood (-1);
 							
@@ -1579,15 +1576,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform11 = Instantiate (LadderWoodt) as Transform;
-					Transform shotTransform12 = Instantiate (LadderWoodt) as Transform;
+					Transform shotTransform11 = null;
+					Transform shotTransform12 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing wooden ladder check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform11.position = (Vector3)floorPos;
+							shotTransform11 = Instantiate (LadderWoodt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1605,7 +1602,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing wooden ladder placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform12.position = (Vector3)floorPosL;
+							shotTransform12 = Instantiate (LadderWoodt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1626,15 +1623,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (WoodLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (WoodLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for WoodLeft.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (WoodLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1652,7 +1649,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing WoodLeft placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (WoodLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1673,15 +1670,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (WoodRightt) as Transform;
-					Transform shotTransform10 = Instantiate (WoodRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for WoodRight.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (WoodRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1699,7 +1696,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing WoodRight placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (WoodRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1720,15 +1717,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (WoodBackt) as Transform;
-					Transform shotTransform10 = Instantiate (WoodBackt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for WoodBack.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (WoodBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1745,7 +1742,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing WoodBack placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (WoodBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1766,15 +1763,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (SignRightt) as Transform;
-					Transform shotTransform10 = Instantiate (SignRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for SignRight.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (SignRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1792,7 +1789,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing SignRight placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (SignRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1813,15 +1810,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (SignLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (SignLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for SignLeft.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (SignLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1839,7 +1836,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing SignLeft placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (SignLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1860,15 +1857,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Cratet) as Transform;
-					Transform shotTransform10 = Instantiate (Cratet) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing crate check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Cratet, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1886,7 +1883,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing crate placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Cratet, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1907,15 +1904,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (WoodWindowt) as Transform;
-					Transform shotTransform10 = Instantiate (WoodWindowt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing wood window check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (WoodWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1932,7 +1929,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing wood window placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (WoodWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							wood.ModifyWood (-1);
 							
@@ -1955,8 +1952,8 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Foodt) as Transform;
-					Transform shotTransform10 = Instantiate (Foodt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
@@ -1964,7 +1961,7 @@ public partial class WeaponScript : MonoBehaviour
 						// The food object is placed only into a cell with no collider within
 						// radius 5.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Foodt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							// No strAdd is built here, so placed food does not appear in the edit
 							// list.
@@ -1976,7 +1973,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing food placement, with the same missing record.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Foodt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							food.ModifyFood (-1);
 							
@@ -1992,15 +1989,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Seed1t) as Transform;
-					Transform shotTransform10 = Instantiate (Seed1t) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing seed cell check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Seed1t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							// A Seed1 at (6, -2) appends 6,-2,0,74;.
@@ -2013,7 +2010,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed1 placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Seed1t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2029,15 +2026,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Seed2t) as Transform;
-					Transform shotTransform10 = Instantiate (Seed2t) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing Seed2 check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Seed2t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2051,7 +2048,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed2 placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Seed2t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2067,15 +2064,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Seed3t) as Transform;
-					Transform shotTransform10 = Instantiate (Seed3t) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing Seed3 check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Seed3t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2089,7 +2086,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed3 placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Seed3t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2106,15 +2103,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Seed4t) as Transform;
-					Transform shotTransform10 = Instantiate (Seed4t) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing Seed4 check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Seed4t, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2128,7 +2125,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed4 placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Seed4t, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2144,15 +2141,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (Compostt) as Transform;
-					Transform shotTransform10 = Instantiate (Compostt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing compost check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (Compostt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2170,7 +2167,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing compost placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (Compostt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2191,15 +2188,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (WheelBarrowt) as Transform;
-					Transform shotTransform10 = Instantiate (WheelBarrowt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing wheelbarrow check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (WheelBarrowt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2216,7 +2213,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing wheelbarrow placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (WheelBarrowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2237,15 +2234,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (BrickRightt) as Transform;
-					Transform shotTransform10 = Instantiate (BrickRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing BrickRight check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (BrickRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2263,7 +2260,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing BrickRight placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (BrickRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2284,15 +2281,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (BrickLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (BrickLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing BrickLeft check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (BrickLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2310,7 +2307,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing BrickLeft placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (BrickLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2333,15 +2330,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (DiamondRightt) as Transform;
-					Transform shotTransform10 = Instantiate (DiamondRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing DiamondRight check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (DiamondRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2359,7 +2356,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing DiamondRight placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (DiamondRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2380,15 +2377,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (DiamondLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (DiamondLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing DiamondLeft check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (DiamondLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2406,7 +2403,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing DiamondLeft placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (DiamondLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2428,15 +2425,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (RubyLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (RubyLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing RubyLeft check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (RubyLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2454,7 +2451,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing RubyLeft placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (RubyLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2475,15 +2472,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (RubyRightt) as Transform;
-					Transform shotTransform10 = Instantiate (RubyRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing RubyRight check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (RubyRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2501,7 +2498,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing RubyRight placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (RubyRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2523,15 +2520,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (MetalRightt) as Transform;
-					Transform shotTransform10 = Instantiate (MetalRightt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing MetalRight check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (MetalRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2549,7 +2546,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing MetalRight placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (MetalRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2570,15 +2567,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (MetalLeftt) as Transform;
-					Transform shotTransform10 = Instantiate (MetalLeftt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing MetalLeft check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (MetalLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2596,7 +2593,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing MetalLeft placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (MetalLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2618,15 +2615,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (MetalDoort) as Transform;
-					Transform shotTransform10 = Instantiate (MetalDoort) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing metal door check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (MetalDoort, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2644,7 +2641,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal door placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (MetalDoort, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2665,15 +2662,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (RubyBedt) as Transform;
-					Transform shotTransform10 = Instantiate (RubyBedt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ruby bed check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (RubyBedt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2691,7 +2688,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ruby bed placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (RubyBedt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2713,14 +2710,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (DiamondBlockt) as Transform;
-					Transform shotTransform10 = Instantiate (DiamondBlockt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (DiamondBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The diamond block is one of the few rare-paid items that gets a
 							// collider.
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
@@ -2740,7 +2737,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing diamond block placement, with its own collider.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (DiamondBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							rare.ModifyScore (-1);
 							
@@ -2762,14 +2759,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (RubyBlockt) as Transform;
-					Transform shotTransform10 = Instantiate (RubyBlockt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (RubyBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The collider is attached before the rare counter is charged.
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							rare.ModifyScore (-1);
@@ -2789,7 +2786,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (RubyBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							rare.ModifyScore (-1);
 							
@@ -2812,14 +2809,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (MetalBlockt) as Transform;
-					Transform shotTransform10 = Instantiate (MetalBlockt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (MetalBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The metal block gets a BoxCollider2D, matching its field of 1.
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							metal.ModifyMetal (-1);
@@ -2838,7 +2835,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal block placement, with its own collider.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (MetalBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							metal.ModifyMetal (-1);
 							
@@ -2859,14 +2856,14 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (BrickBlockt) as Transform;
-					Transform shotTransform10 = Instantiate (BrickBlockt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (BrickBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							// The collider and the mud charge happen only for a free cell.
 							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							mud.ModifyMud (-1);
@@ -2884,7 +2881,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing brick block placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (BrickBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
 							mud.ModifyMud (-1);
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2904,15 +2901,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (BrickWindowt) as Transform;
-					Transform shotTransform10 = Instantiate (BrickWindowt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing brick window check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (BrickWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -2930,7 +2927,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing brick window placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (BrickWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -2951,15 +2948,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (BrickBackt) as Transform;
-					Transform shotTransform10 = Instantiate (BrickBackt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing brick back check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (BrickBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2976,7 +2973,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing brick back placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (BrickBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2996,15 +2993,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (DiamondWindowt) as Transform;
-					Transform shotTransform10 = Instantiate (DiamondWindowt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing diamond window check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (DiamondWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3021,7 +3018,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing diamond window placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (DiamondWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							rare.ModifyScore (-1);
 							
@@ -3042,15 +3039,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (DiamondBackt) as Transform;
-					Transform shotTransform10 = Instantiate (DiamondBackt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing diamond back check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (DiamondBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3067,7 +3064,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing diamond back placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (DiamondBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3087,15 +3084,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (RubyBackt) as Transform;
-					Transform shotTransform10 = Instantiate (RubyBackt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ruby back check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (RubyBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3112,7 +3109,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ruby back placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (RubyBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3132,15 +3129,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (RubyWindowt) as Transform;
-					Transform shotTransform10 = Instantiate (RubyWindowt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ruby window check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (RubyWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3157,7 +3154,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ruby window placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (RubyWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							rare.ModifyScore (-1);
 							
@@ -3178,15 +3175,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (MetalWindowt) as Transform;
-					Transform shotTransform10 = Instantiate (MetalWindowt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing metal window check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (MetalWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -3204,7 +3201,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal window placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (MetalWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 
 							metal.ModifyMetal (-1);
 							
@@ -3226,15 +3223,15 @@ public partial class WeaponScript : MonoBehaviour
 					
 					canShoot = false;
 					
-					Transform shotTransform9 = Instantiate (MetalBackt) as Transform;
-					Transform shotTransform10 = Instantiate (MetalBackt) as Transform;
+					Transform shotTransform9 = null;
+					Transform shotTransform10 = null;
 					
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing metal back check.
 						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9.position = (Vector3)floorPos;
+							shotTransform9 = Instantiate (MetalBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -3252,7 +3249,7 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal back placement.
 						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10.position = (Vector3)floorPosL;
+							shotTransform10 = Instantiate (MetalBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
 							metal.ModifyMetal (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();

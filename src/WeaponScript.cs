@@ -329,8 +329,8 @@ public void AddWater()
         Vector2 location1 = new Vector2(0, 0);
         Vector2 location2 = new Vector2(0, 0);
             canShoot = false;
-            Transform shotTransform1    = Instantiate(WaterBlockt) as Transform;
-            Transform shotTransform2 = Instantiate(WaterBlockt) as Transform;
+            Transform shotTransform1    = null;
+            Transform shotTransform2 = null;
         if (facingRightWeaponW == true)
         {
             location1.x = Mathf.Round(transform.position.x) + h;
@@ -338,7 +338,7 @@ public void AddWater()
             if (!Physics.CheckSphere(location1, 5f))
             {
 
-                shotTransform1.position = location1;
+                shotTransform1 = Instantiate(WaterBlockt, location1, Quaternion.identity) as Transform;
                 water.ModifyWater(-12);
                 strAdd = location1.x.ToString() + "," + location1.y.ToString() + "," + 0.ToString() + "," + 8.ToString() + ";";
                 strEdit = strEdit + strAdd;
@@ -354,7 +354,8 @@ public void AddWater()
             location2.y = Mathf.Round(transform.position.y) + i;
             if (!Physics.CheckSphere(location2, 5f))
             {
-                shotTransform2.position = location2;
+                shotTransform2 = Instantiate(WaterBlockt, location2, Quaternion.identity) as Transform;
+                water.ModifyWater(-12);
                 SoundEffectsHelper.Instance.MakeSplashSound2();
                 strAdd = location2.x.ToString() + "," + location2.y.ToString() + "," + 0.ToString() + "," + 8.ToString() + ";";
                 strEdit = strEdit + strAdd;

@@ -250,6 +250,7 @@ public class WorldGenerator : MonoBehaviour {
 				{
 					newPosition.x = x;
 					newPosition.y = y;
+					type = 0;
 					if (y >= 1)
 					{
 						m = Random.Range(1, 46);
@@ -385,7 +386,7 @@ public class WorldGenerator : MonoBehaviour {
 								str = str + treePosition.x.ToString() + "," + treePosition.y.ToString() + "," + 1.ToString() + "," + type.ToString() + ";";
 								needsCollider = true;
 								treePosition.x = newPosition.x;
-								treePosition.y = newPosition.y+1;
+								treePosition.y = treePosition.y+1;
 								CloneAndPlaceTree(treePosition, VoxelCactus);
 								type = 24;
 								str = str + treePosition.x.ToString() + "," + treePosition.y.ToString() + "," + 1.ToString() + "," + type.ToString() + ";";
@@ -653,6 +654,7 @@ public class WorldGenerator : MonoBehaviour {
 					if (numberOfInstances == instancesPerFrame)
 					{
 						numberOfInstances = 0;
+						yield return null;
 					}						
 				}
 			}
@@ -796,7 +798,7 @@ public class WorldGenerator : MonoBehaviour {
 					CloneAndPlace(loadPosition, VoxelDoor);
 					if (generateNoahsWife && NoahsHouse)
 					{
-						int randomBedSpot = Random.Range(1, 3);
+						int randomBedSpot = Random.Range(1, 4);
 						if (randomBedSpot > 2)
 						{
 							personPosition.x = Mathf.Round(loadPosition.x)+1;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -40,6 +41,22 @@ namespace Tests
 				g.Open("Level1").Run("wait 1");
 				Assert.Equal(listing, PlayerPrefs.GetString("saveListing"));
 				AssertBuilt(listing);
+			}
+		}
+
+		[Fact]
+		public void GenerationListsOnlyTheBlocksItPlaced()
+		{
+			using (Game g = new Game())
+			{
+				g.Open("Level1");
+				while (PlayerPrefs.GetInt("saved") < 1) g.Run("frames 1");
+				HashSet<Vector3> placed = new HashSet<Vector3>(Engine.Objects.Where(o => o.GetComponent<HealthScript>()).Select(o => o.transform.position));
+				foreach (string entry in PlayerPrefs.GetString("saveListing").Split(';'))
+				{
+					string[] f = entry.Split(',');
+					if (f.Length == 4 && f[3] != "0") Assert.True(placed.Contains(new Vector3(int.Parse(f[0]), int.Parse(f[1]), 0)), entry);
+				}
 			}
 		}
 
@@ -152,6 +169,7 @@ namespace Tests
 				Assert.True(Game.Weapon.Shovel);
 				g.Run("touch guiDig");
 				Assert.NotNull(Game.At("shotDig", 20, 3));
+				Assert.DoesNotContain(Engine.Objects, o => o.name == "shotDigLeft(Clone)");
 				Assert.Equal(35, Game.Weapon.bullet.currentBullet);
 			}
 		}
@@ -237,6 +255,20 @@ namespace Tests
 		}
 
 		[Fact]
+		public void WithoutAmmoTheActionShowsTheEatSleepTipOnce()
+		{
+			using (Game g = new Game())
+			{
+				g.Level("").Run("wait 1");
+				Game.Weapon.bullet.ModifyBullet(-100);
+				Game.Weapon.ammo = 0;
+				g.Run("touch guiFist");
+				Assert.True(Game.Shown("guieatsleep"));
+				Assert.False(Game.Get<bool>(Game.Hero, "doShoot"));
+			}
+		}
+
+		[Fact]
 		public void BulletRefillsOneEveryFiveSeconds()
 		{
 			using (Game g = new Game())
@@ -303,6 +335,7 @@ namespace Tests
 				Assert.True(Game.Weapon.SandBlock);
 				g.Run("touch guiSandBlock", "wait 0.5");
 				Assert.NotNull(Game.At("SandBlock", 21, 3));
+				Assert.Single(Engine.Objects, o => o.name == "SandBlock(Clone)");
 				Assert.Equal(4, PlayerPrefs.GetInt("mud"));
 				g.Run("touch guiEndBack", "wait 0.5", "touch guiEndBack", "wait 0.5");
 				Assert.Equal(Wall + "21,3,1,32;", PlayerPrefs.GetString("saveListing"));
