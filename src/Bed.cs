@@ -20,13 +20,13 @@ public class Bed : MonoBehaviour {
 		playered = Physics2D.OverlapCircle(playerCheck.position, playerRadius, whatIsPlayer);
 		
 		if (playered) {
-		bullet.ModifyBullet(bullet.maxBullet);
-		wpn.ammo = 24;
+			bullet.ModifyBullet(bullet.maxBullet);
+			wpn.ammo = 24;
 
-		PlayerPrefs.SetFloat("spawnx", transform.position.x);
-		PlayerPrefs.SetFloat("spawny", transform.position.y);
+			PlayerPrefs.SetFloat("spawnx", transform.position.x);
+			PlayerPrefs.SetFloat("spawny", transform.position.y);
 
-		PlayerPrefs.SetInt("spawn", 1);
+			PlayerPrefs.SetInt("spawn", 1);
 		}
 		
 	}
