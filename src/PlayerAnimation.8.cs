@@ -195,6 +195,7 @@ public partial class PlayerAnimation:MonoBehaviour
 									weapon.canShoot = false;
 									anim.SetBool("Throw",false);
 									StartCoroutine("EatSleepTip");
+									StartCoroutine("MyDelayShoot");
 									doShoot = false;
 									doChange = false;
 								}

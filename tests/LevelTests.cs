@@ -265,6 +265,10 @@ namespace Tests
 				g.Run("touch guiFist");
 				Assert.True(Game.Shown("guieatsleep"));
 				Assert.False(Game.Get<bool>(Game.Hero, "doShoot"));
+				Game.Weapon.bullet.ModifyBullet(10);
+				Game.Weapon.ammo = Game.Weapon.bullet.currentBullet;
+				g.Run("wait 0.5", "touch guiFist");
+				Assert.Equal(9, Game.Weapon.bullet.currentBullet);
 			}
 		}
 
