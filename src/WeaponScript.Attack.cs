@@ -194,8 +194,8 @@ public partial class WeaponScript : MonoBehaviour
 							// radius 5 centred on the cell. In that case the placement is dropped
 							// without a message: no water is spent, no sound plays and no entry is
 							// recorded, although canShoot is already cleared.
-							if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-								shotTransform1 = Instantiate (WaterBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
+							if (!Physics.CheckSphere (floorPos, 5f)) {
+								shotTransform1 = Instantiate (WaterBlockt, floorPos, Quaternion.identity) as Transform;
 								// Each placed water block takes 68 from the water store, far more
 								// than the single unit every other block costs.
 								water.ModifyWater (-68);
@@ -221,8 +221,8 @@ public partial class WeaponScript : MonoBehaviour
 
 							// The same radius-5 occupancy test applies on the left side, measured
 							// around floorPosL.
-							if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-								shotTransform2 = Instantiate (WaterBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+							if (!Physics.CheckSphere (floorPosL, 5f)) {
+								shotTransform2 = Instantiate (WaterBlockt, floorPosL, Quaternion.identity) as Transform;
 
 								water.ModifyWater (-68);
 								
@@ -251,12 +251,12 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform5 = Instantiate (Mudt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform5 = Instantiate (Mudt, floorPos, Quaternion.identity) as Transform;
 							// A BoxCollider2D is attached after positioning, so the placed tile
 							// takes part in 2D collisions. Branches that skip this step are the
 							// ones that record 0 in the third field.
-							Collider col = shotTransform5.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform5.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							// In this method the third field is 1 for every entry whose object
 							// gets a BoxCollider2D and 0 for those that do not; chests store their
@@ -269,12 +269,12 @@ public partial class WeaponScript : MonoBehaviour
 						// Left-facing mud cell: rounded x minus h, rounded y plus i.
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y = Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform6 = Instantiate (Mudt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform6 = Instantiate (Mudt, floorPosL, Quaternion.identity) as Transform;
 
 							// The left copy gets the same collider, so mud is solid whichever way
 							// the holder faces.
-							Collider col = shotTransform6.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform6.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							
 							strAdd = floorPosL.x.ToString () + "," + floorPosL.y.ToString () + ",1,1" + ";";
@@ -296,11 +296,11 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform7 = Instantiate (Grasst, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform7 = Instantiate (Grasst, floorPos, Quaternion.identity) as Transform;
 							// The collider makes the grass tile solid, matching the 1 written into
 							// its entry below.
-							Collider col = shotTransform7.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform7.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -318,10 +318,10 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// When the left cell is occupied, no mud is spent and strEdit is
 						// unchanged, but the call still counts as used.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform8 = Instantiate (Grasst, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform8 = Instantiate (Grasst, floorPosL, Quaternion.identity) as Transform;
 
-							Collider col = shotTransform8.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform8.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -346,11 +346,11 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Sandt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Sandt, floorPos, Quaternion.identity) as Transform;
 							// The collider is added only after the position is set, so the new
 							// component belongs to the object already at the cell.
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -367,10 +367,10 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// The left placement repeats the check, spend, sound and record sequence,
 						// using floorPosL.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Sandt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Sandt, floorPosL, Quaternion.identity) as Transform;
 
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							
 							mud.ModifyMud (-1);
 							
@@ -399,9 +399,9 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// When CheckSphere reports nothing, the block is positioned, given a
 						// collider and charged one mud, in that order.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (SandBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (SandBlockt, floorPos, Quaternion.identity) as Transform;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -418,10 +418,10 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// The left cell is tested with the same radius of 5.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (SandBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (SandBlockt, floorPosL, Quaternion.identity) as Transform;
 
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							
 							mud.ModifyMud (-1);
 							
@@ -449,10 +449,10 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
+						if (!Physics.CheckSphere (floorPos, 5f)) {
 							// Positioning without AddComponent leaves this object with whatever
 							// colliders its prefab already has.
-							shotTransform9 = Instantiate (SandBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
+							shotTransform9 = Instantiate (SandBackt, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -470,8 +470,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing variant of the sand back; it spends mud and records the same
 						// code.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (SandBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (SandBackt, floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -501,8 +501,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// A collider near the cell, including one already on a window or wall,
 						// blocks this placement entirely.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (SandWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (SandWindowt, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -520,8 +520,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing sand window; it charges one mud only when the cell passes
 						// the check.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (SandWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (SandWindowt, floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -551,8 +551,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing cell check for the sand left piece.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (SandLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (SandLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -569,8 +569,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing cell check for the same piece.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (SandLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (SandLeftt, floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -600,8 +600,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Once the check passes, the sequence below is: position, spend one mud,
 						// build sound, record.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (SandRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (SandRightt, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -618,8 +618,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing placement of the sand right piece.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (SandRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (SandRightt, floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -649,8 +649,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// A refused cell costs nothing but still ends this call's action, since
 						// canShoot was cleared above.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Potteryt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Potteryt, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -667,8 +667,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing pottery placement, using floorPosL.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Potteryt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Potteryt, floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -696,10 +696,10 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Rockt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Rockt, floorPos, Quaternion.identity) as Transform;
 							// Rock tiles get a BoxCollider2D like the mud, grass and sand blocks.
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							rock.ModifyRock (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -716,10 +716,10 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing rock cell: the same rounding and offsets as the other
 						// branches.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Rockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Rockt, floorPosL, Quaternion.identity) as Transform;
 
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							rock.ModifyRock (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -745,11 +745,11 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (StoneBrickt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (StoneBrickt, floorPos, Quaternion.identity) as Transform;
 							// The collider is attached before the rock is charged; both happen
 							// only after the space check passes.
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							rock.ModifyRock (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -766,10 +766,10 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone brick placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (StoneBrickt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (StoneBrickt, floorPosL, Quaternion.identity) as Transform;
 
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							rock.ModifyRock (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -798,8 +798,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// The space check happens before any rock is spent, so a blocked back
 						// piece leaves the rock count unchanged.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (StoneBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (StoneBackt, floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -816,8 +816,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone back placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (StoneBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (StoneBackt, floorPosL, Quaternion.identity) as Transform;
 
 							rock.ModifyRock (-1);
 							
@@ -845,8 +845,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing cell test for the stone left piece.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (StoneLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (StoneLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -863,8 +863,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing cell test for the stone left piece.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (StoneLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (StoneLeftt, floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -893,8 +893,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Placement, spend, sound and record happen together or not at all,
 						// depending on this check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (StoneRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (StoneRightt, floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -911,8 +911,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone right placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (StoneRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (StoneRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -941,8 +941,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Like every placement, the window's cell is checked with a radius of 5
 						// rather than the width of a single cell.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (StoneWindow1t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (StoneWindow1t, floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -959,8 +959,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing StoneWindow1 placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (StoneWindow1t, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (StoneWindow1t, floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -989,8 +989,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for StoneWindow2.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (StoneWindow2t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (StoneWindow2t, floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1008,8 +1008,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing StoneWindow2 placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (StoneWindow2t, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (StoneWindow2t, floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1038,8 +1038,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ladder cell check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (LadderStonet, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (LadderStonet, floorPos, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1056,8 +1056,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing stone ladder placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (LadderStonet, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (LadderStonet, floorPosL, Quaternion.identity) as Transform;
 							
 							rock.ModifyRock (-1);
 							
@@ -1085,10 +1085,10 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform11 = Instantiate (Wood1t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform11 = Instantiate (Wood1t, floorPos, Quaternion.identity) as Transform;
 							// The wood block gets a BoxCollider2D, matching the 1 in its entry.
-							Collider col = shotTransform11.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform11.gameObject.AddComponent<BoxCollider2D> ();
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1105,9 +1105,9 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Wood1 placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform12 = Instantiate (Wood1t, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							Collider col = shotTransform12.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform12 = Instantiate (Wood1t, floorPosL, Quaternion.identity) as Transform;
+							shotTransform12.gameObject.AddComponent<BoxCollider2D> ();
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1132,11 +1132,11 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (Wood2t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (Wood2t, floorPos, Quaternion.identity) as Transform;
 							// The collider is added to the right-facing copy; the left copy gets
 							// its own in the other arm.
-							Collider col = shotTransform13.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform13.gameObject.AddComponent<BoxCollider2D> ();
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1152,9 +1152,9 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Wood2 placement, with its own collider.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (Wood2t, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							Collider col = shotTransform14.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (Wood2t, floorPosL, Quaternion.identity) as Transform;
+							shotTransform14.gameObject.AddComponent<BoxCollider2D> ();
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1181,11 +1181,11 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (Cactust, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (Cactust, floorPos, Quaternion.identity) as Transform;
 							// The cactus is one of the solid placements, so it collides like a
 							// block.
-							Collider col = shotTransform13.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform13.gameObject.AddComponent<BoxCollider2D> ();
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1201,9 +1201,9 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing cactus placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (Cactust, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							Collider col = shotTransform14.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (Cactust, floorPosL, Quaternion.identity) as Transform;
+							shotTransform14.gameObject.AddComponent<BoxCollider2D> ();
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1231,8 +1231,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Furniture uses the same radius-5 occupancy check as blocks.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (Tablet, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (Tablet, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1249,8 +1249,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing table placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (Tablet, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (Tablet, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1277,8 +1277,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing chair cell check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (Chairt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (Chairt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1295,8 +1295,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing chair placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (Chairt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (Chairt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1325,8 +1325,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for ChairRight.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (ChairRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (ChairRightt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1343,8 +1343,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ChairRight placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (ChairRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (ChairRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1372,8 +1372,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing bed cell check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (Bedt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (Bedt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1390,8 +1390,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing bed placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (Bedt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (Bedt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1419,8 +1419,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing BedRight check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (BedRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (BedRightt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1438,8 +1438,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing BedRight placement; the steps below are the same as on the
 						// right, just packed tighter.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (BedRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (BedRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1462,8 +1462,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y = Mathf.Round (transform.position.y) + i;
 						// Right-facing door cell check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (Doort, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (Doort, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1480,8 +1480,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y = Mathf.Round (transform.position.y) + i;
 						// Left-facing door placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (Doort, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (Doort, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1500,7 +1500,7 @@ public partial class WeaponScript : MonoBehaviour
 				// Chest, paid from wood. Each chest gets a number that is saved on its
 				// HealthScript and in its edit entry.
 				if (Chest && canShoot && wood.accWood > 0) {
-					int c;
+					int chestNumber;
 					// Chest numbers persist in PlayerPrefs under ChestNumber. A stored value above
 					// zero is incremented and saved; anything else, including a missing key read
 					// as 0, starts the sequence at 2. A fresh save therefore numbers chests 2, 3,
@@ -1508,15 +1508,15 @@ public partial class WeaponScript : MonoBehaviour
 					// placement still uses one up.
 					if (PlayerPrefs.GetInt("ChestNumber") > 0)
 					{
-						c = PlayerPrefs.GetInt("ChestNumber") + 1;
-						PlayerPrefs.SetInt("ChestNumber",c);
+						chestNumber = PlayerPrefs.GetInt("ChestNumber") + 1;
+						PlayerPrefs.SetInt("ChestNumber",chestNumber);
 					}
 					else
 					{
 						// The first chest on a fresh save gets 2, and 2 is stored so the next
 						// chest takes 3.
-						c = 2;
-						PlayerPrefs.SetInt("ChestNumber",c);
+						chestNumber = 2;
+						PlayerPrefs.SetInt("ChestNumber",chestNumber);
 					}
 					// canShoot is cleared only after the counter is advanced, but still before any
 					// instance exists.
@@ -1530,11 +1530,11 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// On a refused cell, ChestNumber has already moved on while no wood is
 						// spent and no entry is written.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform13 = Instantiate (Chestt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform13 = Instantiate (Chestt, floorPos, Quaternion.identity) as Transform;
 							// The placed chest carries the number in HealthScript.cubetype. The
 							// prefab must have a HealthScript component for this line to succeed.
-							shotTransform13.GetComponent<HealthScript> ().cubetype = c;
+							shotTransform13.GetComponent<HealthScript> ().cubetype = chestNumber;
 							
 							wood.ModifyWood (-1);
 							
@@ -1543,24 +1543,24 @@ public partial class WeaponScript : MonoBehaviour
 							// The chest number takes the place of the 0/1 field. For example,
 							// chest 3 at (5, 1) appends 5,1,3,52;. It is the only entry here whose
 							// third field can exceed 1.
-							strAdd = floorPos.x.ToString () + "," + floorPos.y.ToString () + "," + c.ToString () + ",52" + ";";
+							strAdd = floorPos.x.ToString () + "," + floorPos.y.ToString () + "," + chestNumber.ToString () + ",52" + ";";
 							strEdit += strAdd; 
 							craftingchange = true;
 						}
 					} else if (facingRightWeaponW == false) {
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
-						// Left-facing chest placement uses the same number c.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform14 = Instantiate (Chestt, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							shotTransform14.GetComponent<HealthScript> ().cubetype = c;
+						// Left-facing chest placement uses the same chest number.
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform14 = Instantiate (Chestt, floorPosL, Quaternion.identity) as Transform;
+							shotTransform14.GetComponent<HealthScript> ().cubetype = chestNumber;
 							
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
 							
-							// The left entry embeds c in the same way as the right one.
-							strAdd = floorPosL.x.ToString () + "," + floorPosL.y.ToString () + "," + c.ToString () + ",52" + ";";
+							// The left entry embeds chestNumber in the same way as the right one.
+							strAdd = floorPosL.x.ToString () + "," + floorPosL.y.ToString () + "," + chestNumber.ToString () + ",52" + ";";
 							
 							strEdit += strAdd; 
 							
@@ -1583,8 +1583,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing wooden ladder check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform11 = Instantiate (LadderWoodt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform11 = Instantiate (LadderWoodt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1601,8 +1601,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing wooden ladder placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform12 = Instantiate (LadderWoodt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform12 = Instantiate (LadderWoodt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1630,8 +1630,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for WoodLeft.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (WoodLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (WoodLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1648,8 +1648,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing WoodLeft placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (WoodLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (WoodLeftt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1677,8 +1677,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for WoodRight.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (WoodRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (WoodRightt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1695,8 +1695,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing WoodRight placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (WoodRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (WoodRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1724,8 +1724,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for WoodBack.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (WoodBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (WoodBackt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1741,8 +1741,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing WoodBack placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (WoodBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (WoodBackt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1770,8 +1770,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for SignRight.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (SignRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (SignRightt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1788,8 +1788,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing SignRight placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (SignRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (SignRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1817,8 +1817,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing check for SignLeft.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (SignLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (SignLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1835,8 +1835,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing SignLeft placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (SignLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (SignLeftt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1864,8 +1864,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing crate check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Cratet, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Cratet, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1882,8 +1882,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing crate placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Cratet, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Cratet, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -1911,8 +1911,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing wood window check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (WoodWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (WoodWindowt, floorPos, Quaternion.identity) as Transform;
 							wood.ModifyWood (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -1928,8 +1928,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing wood window placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (WoodWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (WoodWindowt, floorPosL, Quaternion.identity) as Transform;
 
 							wood.ModifyWood (-1);
 							
@@ -1960,8 +1960,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// The food object is placed only into a cell with no collider within
 						// radius 5.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Foodt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Foodt, floorPos, Quaternion.identity) as Transform;
 							
 							// No strAdd is built here, so placed food does not appear in the edit
 							// list.
@@ -1972,8 +1972,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing food placement, with the same missing record.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Foodt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Foodt, floorPosL, Quaternion.identity) as Transform;
 							
 							food.ModifyFood (-1);
 							
@@ -1996,8 +1996,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing seed cell check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Seed1t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Seed1t, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							// A Seed1 at (6, -2) appends 6,-2,0,74;.
@@ -2009,8 +2009,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed1 placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Seed1t, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Seed1t, floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2033,8 +2033,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing Seed2 check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Seed2t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Seed2t, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2047,8 +2047,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed2 placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Seed2t, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Seed2t, floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2071,8 +2071,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing Seed3 check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Seed3t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Seed3t, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2085,8 +2085,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed3 placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Seed3t, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Seed3t, floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2110,8 +2110,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing Seed4 check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Seed4t, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Seed4t, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2124,8 +2124,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing Seed4 placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Seed4t, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Seed4t, floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2148,8 +2148,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing compost check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (Compostt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (Compostt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2166,8 +2166,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing compost placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (Compostt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (Compostt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2195,8 +2195,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing wheelbarrow check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (WheelBarrowt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (WheelBarrowt, floorPos, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2212,8 +2212,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing wheelbarrow placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (WheelBarrowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (WheelBarrowt, floorPosL, Quaternion.identity) as Transform;
 							
 							wood.ModifyWood (-1);
 							
@@ -2241,8 +2241,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing BrickRight check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (BrickRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (BrickRightt, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2259,8 +2259,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing BrickRight placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (BrickRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (BrickRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2288,8 +2288,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing BrickLeft check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (BrickLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (BrickLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2306,8 +2306,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing BrickLeft placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (BrickLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (BrickLeftt, floorPosL, Quaternion.identity) as Transform;
 							
 							mud.ModifyMud (-1);
 							
@@ -2337,8 +2337,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing DiamondRight check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (DiamondRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (DiamondRightt, floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2355,8 +2355,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing DiamondRight placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (DiamondRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (DiamondRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2384,8 +2384,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing DiamondLeft check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (DiamondLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (DiamondLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2402,8 +2402,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing DiamondLeft placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (DiamondLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (DiamondLeftt, floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2432,8 +2432,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing RubyLeft check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (RubyLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (RubyLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2450,8 +2450,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing RubyLeft placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (RubyLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (RubyLeftt, floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2479,8 +2479,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing RubyRight check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (RubyRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (RubyRightt, floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2497,8 +2497,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing RubyRight placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (RubyRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (RubyRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2527,8 +2527,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing MetalRight check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (MetalRightt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (MetalRightt, floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2545,8 +2545,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing MetalRight placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (MetalRightt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (MetalRightt, floorPosL, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2574,8 +2574,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing MetalLeft check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (MetalLeftt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (MetalLeftt, floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2592,8 +2592,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing MetalLeft placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (MetalLeftt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (MetalLeftt, floorPosL, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2622,8 +2622,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing metal door check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (MetalDoort, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (MetalDoort, floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2640,8 +2640,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal door placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (MetalDoort, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (MetalDoort, floorPosL, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -2669,8 +2669,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ruby bed check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (RubyBedt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (RubyBedt, floorPos, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2687,8 +2687,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ruby bed placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (RubyBedt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (RubyBedt, floorPosL, Quaternion.identity) as Transform;
 							
 							rare.ModifyScore (-1);
 							
@@ -2716,11 +2716,11 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (DiamondBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (DiamondBlockt, floorPos, Quaternion.identity) as Transform;
 							// The diamond block is one of the few rare-paid items that gets a
 							// collider.
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2736,9 +2736,9 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing diamond block placement, with its own collider.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (DiamondBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (DiamondBlockt, floorPosL, Quaternion.identity) as Transform;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2753,8 +2753,8 @@ public partial class WeaponScript : MonoBehaviour
 					}
 				}
 				
-				// Ruby block, paid from rare and solid. It is the only placement whose code is not
-				// a fixed literal.
+				// Ruby block, paid from rare. It is solid, with a BoxCollider2D and field 1, and
+				// records code 60.
 				if (RubyBlock && canShoot && rare.accScore > 0) {
 					
 					canShoot = false;
@@ -2765,18 +2765,16 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (RubyBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (RubyBlockt, floorPos, Quaternion.identity) as Transform;
 							// The collider is attached before the rare counter is charged.
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
 							
-							// The code is ammoHeight as it stands at call time, converted with
-							// ToString. The entry therefore follows whatever ammoHeight holds:
-							// with ammoHeight 60 and cell (2, 0), it appends 2,0,1,60;.
-							strAdd = floorPos.x.ToString () + "," + floorPos.y.ToString () + ",1," + ammoHeight.ToString () + ";";
+							// A ruby block at (2, 0) appends 2,0,1,60;.
+							strAdd = floorPos.x.ToString () + "," + floorPos.y.ToString () + ",1,60" + ";";
 							
 							strEdit += strAdd; 
 							
@@ -2785,16 +2783,15 @@ public partial class WeaponScript : MonoBehaviour
 					} else if (facingRightWeaponW == false) {
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (RubyBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (RubyBlockt, floorPosL, Quaternion.identity) as Transform;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
 							
-							// The left entry reads ammoHeight in the same way, so both facings
-							// record the same code within one call.
-							strAdd = floorPosL.x.ToString () + "," + floorPosL.y.ToString () + ",1," + ammoHeight.ToString () + ";";
+							// The left entry ends in ,1,60; as well.
+							strAdd = floorPosL.x.ToString () + "," + floorPosL.y.ToString () + ",1,60" + ";";
 							
 							strEdit += strAdd; 
 							
@@ -2815,10 +2812,10 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (MetalBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (MetalBlockt, floorPos, Quaternion.identity) as Transform;
 							// The metal block gets a BoxCollider2D, matching its field of 1.
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							metal.ModifyMetal (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2834,9 +2831,9 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal block placement, with its own collider.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (MetalBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (MetalBlockt, floorPosL, Quaternion.identity) as Transform;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							metal.ModifyMetal (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2862,10 +2859,10 @@ public partial class WeaponScript : MonoBehaviour
 					if (facingRightWeaponW == true) {
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (BrickBlockt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (BrickBlockt, floorPos, Quaternion.identity) as Transform;
 							// The collider and the mud charge happen only for a free cell.
-							Collider col = shotTransform9.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+							shotTransform9.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							SoundEffectsHelper.Instance.MakeBuildSound ();
 							
@@ -2880,9 +2877,9 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing brick block placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (BrickBlockt, (Vector3)floorPosL, Quaternion.identity) as Transform;
-							Collider col = shotTransform10.gameObject.AddComponent (typeof(BoxCollider2D)) as Collider;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (BrickBlockt, floorPosL, Quaternion.identity) as Transform;
+							shotTransform10.gameObject.AddComponent<BoxCollider2D> ();
 							mud.ModifyMud (-1);
 							SoundEffectsHelper.Instance.MakeBuildSound ();
 							
@@ -2908,8 +2905,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing brick window check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (BrickWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (BrickWindowt, floorPos, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -2926,8 +2923,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing brick window placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (BrickWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (BrickWindowt, floorPosL, Quaternion.identity) as Transform;
 
 							mud.ModifyMud (-1);
 							
@@ -2955,8 +2952,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing brick back check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (BrickBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (BrickBackt, floorPos, Quaternion.identity) as Transform;
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -2972,8 +2969,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing brick back placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (BrickBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (BrickBackt, floorPosL, Quaternion.identity) as Transform;
 							mud.ModifyMud (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3000,8 +2997,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing diamond window check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (DiamondWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (DiamondWindowt, floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3017,8 +3014,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing diamond window placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (DiamondWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (DiamondWindowt, floorPosL, Quaternion.identity) as Transform;
 
 							rare.ModifyScore (-1);
 							
@@ -3046,8 +3043,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing diamond back check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (DiamondBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (DiamondBackt, floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3063,8 +3060,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing diamond back placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (DiamondBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (DiamondBackt, floorPosL, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3091,8 +3088,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ruby back check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (RubyBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (RubyBackt, floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3108,8 +3105,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ruby back placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (RubyBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (RubyBackt, floorPosL, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3136,8 +3133,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing ruby window check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (RubyWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (RubyWindowt, floorPos, Quaternion.identity) as Transform;
 							rare.ModifyScore (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
@@ -3153,8 +3150,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing ruby window placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (RubyWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (RubyWindowt, floorPosL, Quaternion.identity) as Transform;
 
 							rare.ModifyScore (-1);
 							
@@ -3182,8 +3179,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing metal window check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (MetalWindowt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (MetalWindowt, floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -3200,8 +3197,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal window placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (MetalWindowt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (MetalWindowt, floorPosL, Quaternion.identity) as Transform;
 
 							metal.ModifyMetal (-1);
 							
@@ -3230,8 +3227,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPos.x = Mathf.Round (transform.position.x) + h;
 						floorPos.y= Mathf.Round (transform.position.y) + i;
 						// Right-facing metal back check.
-						if (!Physics.CheckSphere ((Vector3)floorPos, 5f)) {
-							shotTransform9 = Instantiate (MetalBackt, (Vector3)floorPos, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPos, 5f)) {
+							shotTransform9 = Instantiate (MetalBackt, floorPos, Quaternion.identity) as Transform;
 							
 							metal.ModifyMetal (-1);
 							
@@ -3248,8 +3245,8 @@ public partial class WeaponScript : MonoBehaviour
 						floorPosL.x = Mathf.Round (transform.position.x) - h;
 						floorPosL.y= Mathf.Round (transform.position.y) + i;
 						// Left-facing metal back placement.
-						if (!Physics.CheckSphere ((Vector3)floorPosL, 5f)) {
-							shotTransform10 = Instantiate (MetalBackt, (Vector3)floorPosL, Quaternion.identity) as Transform;
+						if (!Physics.CheckSphere (floorPosL, 5f)) {
+							shotTransform10 = Instantiate (MetalBackt, floorPosL, Quaternion.identity) as Transform;
 							metal.ModifyMetal (-1);
 							
 							SoundEffectsHelper.Instance.MakeBuildSound ();
