@@ -132,9 +132,9 @@ public class WorldGenerator : MonoBehaviour {
 	public GameObject tip4;
 	public GameObject tip5;
 	public GameObject tip6;
-	int m;
-	int z;
-	int t;
+	int surfaceRoll;
+	int depthRoll;
+	int beetleRoll;
 	int type;
 	float SizeYDepth=30;
 	
@@ -212,7 +212,7 @@ public class WorldGenerator : MonoBehaviour {
 		}
 		if (needsCollider)
 		{
-			BoxCollider2D theCollider = (BoxCollider2D) theClone.gameObject.AddComponent(typeof(BoxCollider2D));
+			theClone.AddComponent<BoxCollider2D>();
 		}
 	}
 	public void CloneAndPlaceTree(Vector2 treePosition, GameObject originalGameobject)
@@ -222,7 +222,7 @@ public class WorldGenerator : MonoBehaviour {
 		theClone.name = "Cubt@" + theClone.transform.position;
 		if (needsCollider)
 		{
-			BoxCollider2D theCollider = (BoxCollider2D) theClone.gameObject.AddComponent(typeof(BoxCollider2D));
+			theClone.AddComponent<BoxCollider2D>();
 		}
 	}
 
@@ -253,8 +253,8 @@ public class WorldGenerator : MonoBehaviour {
 					type = 0;
 					if (y >= 1)
 					{
-						m = Random.Range(1, 46);
-						if ((m >= 1) && (m < 28) && ( y < SizeY ))
+						surfaceRoll = Random.Range(1, 46);
+						if ((surfaceRoll >= 1) && (surfaceRoll < 28) && ( y < SizeY ))
 						{
 							if ((x >= 100) && ( x <= 160))
 							{
@@ -269,7 +269,7 @@ public class WorldGenerator : MonoBehaviour {
 								type = 3;
 							}
 						}
-						if ((m >= 33) && (m < 45) && ( y < SizeY ))
+						if ((surfaceRoll >= 33) && (surfaceRoll < 45) && ( y < SizeY ))
 						{
 							if ((x >= 100) && ( x <= 160))
 							{
@@ -284,19 +284,19 @@ public class WorldGenerator : MonoBehaviour {
 								type = 1;
 							}
 						}
-						if ((m >= 29) && (m < 31) && ( y < SizeY ))
+						if ((surfaceRoll >= 29) && (surfaceRoll < 31) && ( y < SizeY ))
 						{
 							needsCollider = true;
 							CloneAndPlace(newPosition, VoxelCrag);
 							type = 12;
 						}
-						if ((m >= 31) && (m < 33) && ( y < SizeY ))
+						if ((surfaceRoll >= 31) && (surfaceRoll < 33) && ( y < SizeY ))
 						{
 							needsCollider = true;
 							CloneAndPlace(newPosition, VoxelRock);
 							type = 6;
 						}
-						if ((m >= 28) && (m < 30) && ( y >= SizeY ))
+						if ((surfaceRoll >= 28) && (surfaceRoll < 30) && ( y >= SizeY ))
 						{
 							if ((x >= 100) && ( x <= 160))
 							{
@@ -370,7 +370,7 @@ public class WorldGenerator : MonoBehaviour {
 								type = 25;
 							}
 						}
-						if ((m >= 30) && (m < 33) && ( y >= SizeY ))
+						if ((surfaceRoll >= 30) && (surfaceRoll < 33) && ( y >= SizeY ))
 						{
 							if ((x >= 100) && ( x <= 160))
 							{
@@ -474,7 +474,7 @@ public class WorldGenerator : MonoBehaviour {
 								type = 25;
 							}
 						}
-						if ((m >= 1) && (m < 15) && ( y >= SizeY ))
+						if ((surfaceRoll >= 1) && (surfaceRoll < 15) && ( y >= SizeY ))
 						{
 							if ((x >= 100) && ( x <= 140))
 							{
@@ -489,7 +489,7 @@ public class WorldGenerator : MonoBehaviour {
 								type = 4;
 							}
 						}
-						if ((m >= 15) && (m < 28) && ( y >= SizeY ))
+						if ((surfaceRoll >= 15) && (surfaceRoll < 28) && ( y >= SizeY ))
 						{
 							if ((x >= 100) && ( x <= 140))
 							{
@@ -513,8 +513,8 @@ public class WorldGenerator : MonoBehaviour {
 					}
 					if (y <= -1)
 					{
-						z = Random.Range(1, 60);
-						if ((z >= 1) && (z < 28))
+						depthRoll = Random.Range(1, 60);
+						if ((depthRoll >= 1) && (depthRoll < 28))
 						{
 
 							if ((y <= -1) && (y > -6))
@@ -523,26 +523,26 @@ public class WorldGenerator : MonoBehaviour {
 								CloneAndPlace(newPosition, VoxelRock);
 								type = 6;
 							}
-							else if ((z >= 1) && (z < 19))
+							else if ((depthRoll >= 1) && (depthRoll < 19))
 							{
 								needsCollider = true;
 								CloneAndPlace(newPosition, VoxelRock);
 								type = 6;
 							}
 						}
-						if ((z >= 29) && (z < 31))
+						if ((depthRoll >= 29) && (depthRoll < 31))
 						{
 							needsCollider = true;
 							CloneAndPlace(newPosition, VoxelCrag);
 							type = 12;
 						}
-						if ((z >= 31) && (z < 33))
+						if ((depthRoll >= 31) && (depthRoll < 33))
 						{
 							needsCollider = true;
 							CloneAndPlace(newPosition, VoxelMud);
 							type = 1;
 						}
-						if ((z >= 33) && (z < 34))
+						if ((depthRoll >= 33) && (depthRoll < 34))
 						{
 							if (((y*-1) >= 10) && ( (y*-1) < 21 ))
 							{
@@ -557,7 +557,7 @@ public class WorldGenerator : MonoBehaviour {
 								type = 6;
 							}
 						}
-						if ((z >= 34) && (z < 35))
+						if ((depthRoll >= 34) && (depthRoll < 35))
 						{
 							if (((y*-1) >= 18) && ( (y*-1) < 24 ))
 							{
@@ -572,7 +572,7 @@ public class WorldGenerator : MonoBehaviour {
 								type = 6;
 							}
 						}
-						if ((z >= 35) && (z < 36))
+						if ((depthRoll >= 35) && (depthRoll < 36))
 						{
 							if (((y*-1) >= 24) && ( (y*-1) < 31 ))
 							{
@@ -587,7 +587,7 @@ public class WorldGenerator : MonoBehaviour {
 								type = 6;
 							}
 						}
-						if ((z >= 36) && (z < 37))
+						if ((depthRoll >= 36) && (depthRoll < 37))
 						{
 							if (((y*-1) >= 24) && ( (y*-1) < 31 ))
 							{
@@ -602,13 +602,13 @@ public class WorldGenerator : MonoBehaviour {
 								type = 6;
 							}
 						}
-						if ((z >= 38) && (z < 40))
+						if ((depthRoll >= 38) && (depthRoll < 40))
 						{
 							needsCollider = true;
 							CloneAndPlace(newPosition, VoxelMetal);
 							type = 19;
 						}
-						if ((z >= 40) && (z < 42))
+						if ((depthRoll >= 40) && (depthRoll < 42))
 						{
 							if (((y*-1) >= 5) && ( (y*-1) < 16 ))
 							{
@@ -623,9 +623,9 @@ public class WorldGenerator : MonoBehaviour {
 								type = 6;
 							}
 						}
-						if ((z >= 42) && (z < 58))
+						if ((depthRoll >= 42) && (depthRoll < 58))
 						{
-							if ((y <= -30) && (z >= 42) && ( z < 50 ))
+							if ((y <= -30) && (depthRoll >= 42) && ( depthRoll < 50 ))
 							{
 								needsCollider = false;
 								CloneAndPlace(newPosition, VoxelFissure);
@@ -639,16 +639,16 @@ public class WorldGenerator : MonoBehaviour {
 							}
 						}
 					}
-					int t = 0;
+					int hascollider = 0;
 					if (needsCollider)
 					{
-						t = 1;
+						hascollider = 1;
 					}
 					else
 					{
-						t = 0;
+						hascollider = 0;
 					}
-					str = str + x.ToString() + "," + y.ToString() + "," + t.ToString() + "," + type.ToString() + ";";
+					str = str + x.ToString() + "," + y.ToString() + "," + hascollider.ToString() + "," + type.ToString() + ";";
 					cubes++;
 					numberOfInstances++;
 					if (numberOfInstances == instancesPerFrame)
@@ -938,12 +938,12 @@ public class WorldGenerator : MonoBehaviour {
 				if ((voxeltype > 50 ) && ( voxeltype <= 51 ))
 				{
 					CloneAndPlace(loadPosition, VoxelLeaves);
-					t = Random.Range(1, 100);
-					if ((t >= 1) && (t < 2))
+					beetleRoll = Random.Range(1, 100);
+					if ((beetleRoll >= 1) && (beetleRoll < 2))
 					{
 						CloneAndPlace(loadPosition, VoxelBeetle1);
 					}
-					if ((t >= 2) && (t < 3))
+					if ((beetleRoll >= 2) && (beetleRoll < 3))
 					{
 						CloneAndPlace(loadPosition, VoxelBeetle2);
 					}
