@@ -21,7 +21,7 @@ public class EnemyAIScript : MonoBehaviour {
 	
 	public float walkingDirection = 1;
 	
-	private int d;
+	private int jumpRoll;
 	
 	public bool dontflip;
 	
@@ -80,9 +80,9 @@ public class EnemyAIScript : MonoBehaviour {
 			
 			if(groundturnjump)
 			{
-				d = Random.Range((int)1,(int)5);
+				jumpRoll = Random.Range(1,5);
 				
-				if (d < 2)
+				if (jumpRoll < 2)
 				{
 					rigidbody2D.AddForce(new Vector2(0, jumpForces));
 				}
@@ -95,9 +95,9 @@ public class EnemyAIScript : MonoBehaviour {
 			if(groundturnjump)
 			{
 			
-				d = Random.Range((int)1,(int)5);
+				jumpRoll = Random.Range(1,5);
 			
-				if (d < 2)
+				if (jumpRoll < 2)
 				{
 					
 					rigidbody2D.AddForce(new Vector2(0, jumpForces));

@@ -23,7 +23,7 @@ public class EnemyAIUpDown : MonoBehaviour {
 	public bool dontflip;
 
 	void Awake() {
-		weapon = GetComponent("WeaponScript") as WeaponScript;
+		weapon = GetComponent<WeaponScript>();
 	}
 	
 	void Update () {

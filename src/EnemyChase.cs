@@ -28,15 +28,15 @@ public class EnemyChase : MonoBehaviour {
 
 	void LateUpdate () {
 		
-		float xPlayer = (playerS.transform.position.x);
-		float yPlayer = 4;
-		float zScale = 1;
+		float xPlayer = playerS.position.x;
+		float zTarget = 4;
+		float yTarget = 1;
 		
 		if (Vector3.Distance(transform.position, playerS.position) >= minDist && followHero && Vector3.Distance(transform.position, playerS.position) <= maxDist )
 		{
 			if (moveTowards)
 			{
-				transform.position += (new Vector3(xPlayer,zScale,yPlayer)-transform.position)*moveSpeed*Time.deltaTime;
+				transform.position += (new Vector3(xPlayer,yTarget,zTarget)-transform.position)*moveSpeed*Time.deltaTime;
 			}
 		
 			if (canShoot)
@@ -64,8 +64,6 @@ public class EnemyChase : MonoBehaviour {
 	 			var shotTransform = Instantiate(shotPrefab) as Transform;
 	 			
 	 			shotTransform.position = transform.position;
-	 			
-	 			ShotScript shot = shotTransform.gameObject.GetComponent<ShotScript>();
 	 			
 	 			MoveScript move = shotTransform.gameObject.GetComponent<MoveScript>();
 	 			if (move != null)
