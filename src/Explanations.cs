@@ -9,7 +9,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-public class Explanations : UnityEngine.MonoBehaviour
+public class Explanations : MonoBehaviour
 {
 	public Transform playerCheck;					// A position marking where to check if the player is in range
 	public float playerRadius = 0.2f;				// Radius of the overlap circle to determine if the player is in range
@@ -46,14 +46,14 @@ public class Explanations : UnityEngine.MonoBehaviour
 		// Check if the player is in the Overlap circle
 		if (timeout == false || fissure == true) {playered = Physics2D.OverlapCircle(playerCheck.position, playerRadius, whatIsPlayer);}
 
-		if (playered == true && fissure == true) {(other).fissured = true; Debug.Log ("Fissured");}
+		if (playered == true && fissure == true) {other.fissured = true; Debug.Log ("Fissured");}
 	}
 	void OnTriggerEnter2D(Collider2D collider)
 	{
 		// Check if the player is in the Overlap circle
 		if (timeout == false || fissure == true) {playered = Physics2D.OverlapCircle(playerCheck.position, playerRadius, whatIsPlayer);}
 
-		if (playered == true && fissure == true) {(other).fissured = true; Debug.Log ("Fissured");}
+		if (playered == true && fissure == true) {other.fissured = true; Debug.Log ("Fissured");}
 
 		if (playered == true && timeout == false && fissure == false) {
 			timeout = true; 

@@ -9,7 +9,7 @@ using System;
 using System.Collections;
 
 
-public class Grow : UnityEngine.MonoBehaviour
+public class Grow : MonoBehaviour
 {
 	public Sprite sprite1;
 	public Sprite sprite2;

@@ -67,39 +67,39 @@ public class HealthScript : MonoBehaviour{
 
     public void editwater() {
 
-        strRemove = base.transform.position.x + "," + base.transform.position.y + ","+0+","+8+";";
+        strRemove = transform.position.x + "," + transform.position.y + ","+0+","+8+";";
         strEdit = strEdit.Replace(strRemove, string.Empty);
         PlayerPrefs.SetString("saveListing", strEdit);
         strEdit = PlayerPrefs.GetString("saveListing");
      }
     public void replacewaterdirt() {
 
-        strRemove = base.transform.position.x + "," + base.transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
-        strAdd = base.transform.position.x + "," + base.transform.position.y + "," + 1 + "," + 1 + ";";
+        strRemove = transform.position.x + "," + transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
+        strAdd = transform.position.x + "," + transform.position.y + "," + 1 + "," + 1 + ";";
             strEdit = strEdit.Replace(strRemove, strAdd);
     }
     public void replacewaterseed1() {
 
-        strRemove = base.transform.position.x + "," + base.transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
-        strAdd = base.transform.position.x + "," + base.transform.position.y + "," + 0 + "," + 70 + ";";
+        strRemove = transform.position.x + "," + transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
+        strAdd = transform.position.x + "," + transform.position.y + "," + 0 + "," + 70 + ";";
         strEdit = strEdit.Replace(strRemove, strAdd);
     }
     public void replacewaterseed2() {
 
-        strRemove = base.transform.position.x + "," + base.transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
-        strAdd = base.transform.position.x + "," + base.transform.position.y + "," + 0 + "," + 71 + ";";
+        strRemove = transform.position.x + "," + transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
+        strAdd = transform.position.x + "," + transform.position.y + "," + 0 + "," + 71 + ";";
         strEdit = strEdit.Replace(strRemove, strAdd);
     }
     public void replacewaterseed3() {
 
-        strRemove = base.transform.position.x + "," + base.transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
-        strAdd = base.transform.position.x + "," + base.transform.position.y + "," + 0 + "," + 72 + ";";
+        strRemove = transform.position.x + "," + transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
+        strAdd = transform.position.x + "," + transform.position.y + "," + 0 + "," + 72 + ";";
         strEdit = strEdit.Replace(strRemove, strAdd);
     }
     public void replacewaterseed4() {
 
-        strRemove = base.transform.position.x + "," + base.transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
-        strAdd = base.transform.position.x + "," + base.transform.position.y + "," + 0 + "," + 73 + ";";
+        strRemove = transform.position.x + "," + transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
+        strAdd = transform.position.x + "," + transform.position.y + "," + 0 + "," + 73 + ";";
         strEdit = strEdit.Replace(strRemove, strAdd);
     }
 
@@ -191,7 +191,7 @@ public class HealthScript : MonoBehaviour{
 
                     if (isReplace)
                 {
-                    strRemove = base.transform.position.x + "," + base.transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
+                    strRemove = transform.position.x + "," + transform.position.y + "," + hascoll1hasnt0 + "," + cubetype + ";";
                     strEdit = strEdit.Replace(strRemove, string.Empty);
 
                     strRemove = string.Empty;
@@ -199,19 +199,19 @@ public class HealthScript : MonoBehaviour{
 
                         if (cubetype >= 74 && cubetype <= 77)
                         {
-                            strRemove = base.transform.position.x + "," + base.transform.position.y + "," + 0 + "," + 8 + ";";
+                            strRemove = transform.position.x + "," + transform.position.y + "," + 0 + "," + 8 + ";";
                             strEdit = strEdit.Replace(strRemove, string.Empty);
 
                             for (int i = -40; i <= 40; i++)
                             {
-                                strRemove = base.transform.position.x + "," + i + "," + hascoll1hasnt0 + "," + cubetype + ";";
+                                strRemove = transform.position.x + "," + i + "," + hascoll1hasnt0 + "," + cubetype + ";";
                                 strEdit = strEdit.Replace(strRemove, string.Empty);
                             }
                         }
 
                         if (cubetype > 0 && cubetype <= 1)
                         {
-                            strRemove = base.transform.position.x + "," + base.transform.position.y + "," + 0 + "," + 8 + ";";
+                            strRemove = transform.position.x + "," + transform.position.y + "," + 0 + "," + 8 + ";";
                             strEdit = strEdit.Replace(strRemove, string.Empty);
                         }
                         changed = true;

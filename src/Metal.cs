@@ -137,11 +137,11 @@ public class Metal : MonoBehaviour
 	
 	private void UpdateStocks()
 	{
-		bool fullNow = false;
+		bool shouldBeEmpty = false;
 		int stockNum = 0;
 		foreach (Transform stock in stocks)
 		{
-			if(fullNow)
+			if(shouldBeEmpty)
 			{
 				stock.guiTexture.texture = images[0];
 			}
@@ -161,7 +161,7 @@ public class Metal : MonoBehaviour
 					if (imageNum == 0 && curStock > 0) imageNum = 1;
 					
 					stock.guiTexture.texture = images[imageNum];
-					fullNow = true;
+					shouldBeEmpty = true;
 				}
 			}
 		}

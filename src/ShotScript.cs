@@ -70,8 +70,8 @@ public bool isSeed4;
 /// </summary>
 private void Update() {
 if (isCube && doitonce ) {
-bool blink = renderer.isVisible;
-if(blink && doitonce)
+bool onCam = renderer.isVisible;
+if(onCam && doitonce)
 {
 StartCoroutine(SimpleCubeDelayCheck());
 }
@@ -125,7 +125,7 @@ public void CloneAndPlace2(Vector3 newPosition, GameObject originalGameobject)
 	
 	// The clone gets a fresh BoxCollider2D so it has a collider that Physics2D overlap checks can
 	// find.
-	BoxCollider2D coll = newClone.gameObject.AddComponent(typeof(BoxCollider2D)) as BoxCollider2D;
+	newClone.AddComponent<BoxCollider2D>();
 doitonce = true;
 }
 public void CloneAndPlaceSeed(Vector3 newPosition, GameObject originalGameobject)

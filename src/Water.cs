@@ -161,11 +161,11 @@ public class Water : MonoBehaviour {
 	private void UpdateStocks()
 	{
 		
-		bool bigZero = false;
+		bool shouldBeEmpty = false;
 		int iter = 0;
 		foreach(Transform stock in stocks)
 		{
-			if(bigZero)
+			if(shouldBeEmpty)
 			{
 				stock.guiTexture.texture = images[0];
 				continue;
@@ -190,7 +190,7 @@ public class Water : MonoBehaviour {
 					stockImageNumberToUse = 1;
 				}
 				stock.guiTexture.texture = images[stockImageNumberToUse];
-				bigZero = true;
+				shouldBeEmpty = true;
 			}
 			
 		}
