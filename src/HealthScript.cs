@@ -158,9 +158,9 @@ public class HealthScript : MonoBehaviour{
 
                 if (knockBack == true && !isEnemy)
                 {
-                    float d = Input.GetAxis("Horizontal");
+                    float horizontal = Input.GetAxis("Horizontal");
                     GetComponent<Rigidbody2D>().AddForce(new Vector2(0, knockBackPowerUp));
-                    GetComponent<Rigidbody2D>().AddForce(new Vector2(knockBackPower * d * -1, 0));
+                    GetComponent<Rigidbody2D>().AddForce(new Vector2(knockBackPower * horizontal * -1, 0));
                     SoundEffectsHelper.Instance.MakePlayerShotSound();
 
                 }

@@ -29,7 +29,6 @@ public float timeExpires =0.1f;
 public bool destroyAfterwards = true;
 public float groundRadius = 0.2f;
 public float seedRadius = 0.4f;
-private bool checkToDestroy;
 public GameObject replace;
 
 

@@ -103,7 +103,7 @@ public class SmoothCamera2D : MonoBehaviour {
     }
 
 /// <summary>
-/// Traced cycle: 120 s of cyan, 20 s of gray, then black with the scroll objects hidden. Day then
+/// The cycle: 120 s of cyan, 20 s of gray, then black with the scroll objects hidden. Day then
 /// waits 5 s, turns gray and restores the scroll layers, and after 20 s returns to cyan. That gives
 /// 120 + 20 + 5 + 20 = 165 s per cycle.
 /// </summary>

@@ -92,8 +92,6 @@ public partial class WeaponScript : MonoBehaviour
     public float shootCooldown;
 
     public int ammo = 60; // Player's current ammo count
-    private const int ammoWidth = 120; // Width of ammo text
-    private const int ammoHeight = 60; // Height of ammo text
 
     public bool displayAmmo;
     private bool watermission;

@@ -136,7 +136,6 @@ public class WorldGenerator : MonoBehaviour {
 	int depthRoll;
 	int beetleRoll;
 	int type;
-	float SizeYDepth=30;
 	
 	// Use this for initialization
 	void Start () {
