@@ -18,8 +18,7 @@ public partial class OuyaShowProducts : MonoBehaviour
 			Debug.Log("Touching Left Control");
 			moveLeft = true;
 			
-			WeaponScript weaponscriptL = GetComponent<WeaponScript>();
-			weaponscriptL.facingRightWeaponW = false;
+			GetComponent<WeaponScript>().facingRightWeaponW = false;
 			doAction = true;
 			
 			}
@@ -29,8 +28,7 @@ public partial class OuyaShowProducts : MonoBehaviour
 			Debug.Log("Touching Right Control");
 			moveRight = true;
 			
-			WeaponScript weaponscript = GetComponent<WeaponScript>();
-			weaponscript.facingRightWeaponW = true;
+			GetComponent<WeaponScript>().facingRightWeaponW = true;
 			doAction = true;
 
 			}
