@@ -363,8 +363,8 @@ public partial class OuyaShowProducts : MonoBehaviour
 		}
 		
 		
-		bool LoadTheNextLevel = moveUp;
-		bool LoadTheNextLevelTo = moveDown;
+		bool upPressed = moveUp;
+		bool downPressed = moveDown;
 
 		if (doShoot && enableSwitch) {
 			enableSwitch = false;
@@ -379,21 +379,21 @@ public partial class OuyaShowProducts : MonoBehaviour
 			}
 		}
 
-		if (LoadTheNextLevel && canSelect)
+		if (upPressed && canSelect)
 		{
 		canSelect = false;
 		changeonea = true;
 		StartCoroutine("MyDelayUp");
 		}
 
-		if (LoadTheNextLevelTo && canSelect) 
+		if (downPressed && canSelect) 
 		{
 			canSelect = false;
 			changeoneb = true;
 			StartCoroutine("MyDelayDown");
 		}
-		bool k1 = doJump;
-						if (k1 == true && newgame == true) {
+		bool jumpPressed = doJump;
+						if (jumpPressed == true && newgame == true) {
 								newgameset = true;
 								nosaves = false;
 						if(demomode == true)
@@ -411,15 +411,15 @@ public partial class OuyaShowProducts : MonoBehaviour
 						PlayerPrefs.SetInt ("demo", 1);
 						}
 						next ();
-						k1 = false;
+						jumpPressed = false;
 				}
-				if (k1 == true && quitgame == true && doJump == true) {
+				if (jumpPressed == true && quitgame == true && doJump == true) {
 						doJump = false;
 						doShoot = false;
 						Application.Quit();
 				}
 
-		if (k1 == true) {
+		if (jumpPressed == true) {
 		if (missionmode || easymode || craftmode) {
 				if (canproceed == true && doJump == true) {
 			doJump = false;
@@ -594,7 +594,7 @@ public partial class OuyaShowProducts : MonoBehaviour
 
 			
 			}
-				if (k1 == true && continuegame == true && doJump == true) {
+				if (jumpPressed == true && continuegame == true && doJump == true) {
 						doJump = false;
 						doShoot = false;
 				if(demomode == true || nosaves == true)
@@ -746,7 +746,7 @@ public partial class OuyaShowProducts : MonoBehaviour
  	}
 
 
-				if (k1 == true && buygame == true && doJump == true) {
+				if (jumpPressed == true && buygame == true && doJump == true) {
 
 						doJump = false;
 						doShoot = false;
