@@ -37,19 +37,19 @@ public partial class PlayerAnimation : MonoBehaviour {
 			health.ModifyHealth(5);
 		}
 		if(!easymode && !craftmode){
-			o = Random.Range (1, 50);
+			creatureRoll = Random.Range (1, 50);
 			
-			if (o < 2) {
+			if (creatureRoll < 2) {
 				Transform shotTransformE = Instantiate(spider) as Transform;
 				shotTransformE.position = spawnSpider;
 			}
 		
-			if (o > 2 && o <= 3) {
+			if (creatureRoll > 2 && creatureRoll <= 3) {
 				Transform shotTransformF = Instantiate(cloud) as Transform;
 				shotTransformF.position = spawnCloud;
 			}
 			
-			if (o > 4 && o <= 5) {
+			if (creatureRoll > 4 && creatureRoll <= 5) {
 				Transform shotTransformG = Instantiate(wolf) as Transform;
 				shotTransformG.position = spawnWolf;
 			}			

@@ -15,8 +15,8 @@ public partial class PlayerAnimation:MonoBehaviour
 						{
 								rigidbody2D.AddForce(Vector2.right * h * 70f);
 						
-								WeaponScript weaponW = GetComponent<WeaponScript>();
-								weaponW.facingRightWeaponW = false;
+								WeaponScript weapon = GetComponent<WeaponScript>();
+								weapon.facingRightWeaponW = false;
 						}
 
 						if (Mathf.Abs(rigidbody2D.velocity.x) > maxSpeed)
@@ -37,8 +37,8 @@ public partial class PlayerAnimation:MonoBehaviour
 						{
 								rigidbody2D.AddForce(Vector2.right * h * 70f);
 						
-								WeaponScript weaponW = GetComponent<WeaponScript>();
-								weaponW.facingRightWeaponW = true;
+								WeaponScript weapon = GetComponent<WeaponScript>();
+								weapon.facingRightWeaponW = true;
 						}
 						if (Mathf.Abs(rigidbody2D.velocity.x) > maxSpeed)
 						anim.SetFloat ("Speed",100f);
@@ -359,8 +359,8 @@ public partial class PlayerAnimation:MonoBehaviour
 	{
 		if (doFarm || doCraft)
 				{
-				WeaponScript find = GetComponent<WeaponScript>(); 
-				find.savechanges();
+				WeaponScript weapon = GetComponent<WeaponScript>(); 
+				weapon.savechanges();
 				Hlth.deletechanges();
 				}
 		else

@@ -12,7 +12,7 @@ public partial class PlayerAnimation : MonoBehaviour
 
 		if(doCraft && !ladderswitch)
 		{
-			WeaponScript InvDown = GetComponent<WeaponScript>();
+			WeaponScript weapon = GetComponent<WeaponScript>();
 			enableSwitch = true;
 				guiTMiniCraft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiTMiniFarm.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -168,7 +168,7 @@ public partial class PlayerAnimation : MonoBehaviour
 
 				guiPickMud.gameObject.layer = LayerMask.NameToLayer("Hidden");
 
-				InvDown.SandBlock = true;
+				weapon.SandBlock = true;
 
 				guiSandBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiTMiniSandPottery.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -196,7 +196,7 @@ public partial class PlayerAnimation : MonoBehaviour
 
 				guiPickRock.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				
-				InvDown.StoneBrick = true;
+				weapon.StoneBrick = true;
 
 				guiStone.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiTMiniRock.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -224,7 +224,7 @@ public partial class PlayerAnimation : MonoBehaviour
 
 				guiPickWood.gameObject.layer = LayerMask.NameToLayer("Hidden");
 
-				InvDown.Wood2 = true;
+				weapon.Wood2 = true;
 
 				guiWood2.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiTMiniWoodLadder.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -252,7 +252,7 @@ public partial class PlayerAnimation : MonoBehaviour
 
 				guiPickMetal.gameObject.layer = LayerMask.NameToLayer("Hidden");
 
-				InvDown.MetalBlock = true;
+				weapon.MetalBlock = true;
 				
 				guiMetalBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiTMiniMetalDoor.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -279,7 +279,7 @@ public partial class PlayerAnimation : MonoBehaviour
 				Level2Rare = true; showselection = true; hasrareyes = false;
 				guiPickRare.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				
-				InvDown.DiamondBlock = true;
+				weapon.DiamondBlock = true;
 
 				guiDiamondBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiTMiniRubyBed.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -300,9 +300,9 @@ public partial class PlayerAnimation : MonoBehaviour
 					Level2Metal = false;
 			}
 
-			if(InvDown.Craft && enableSwitch)
+			if(weapon.Craft && enableSwitch)
 			{
-				InvDown.Craft = false; 
+				weapon.Craft = false; 
 
 					if(mud.accMud > 0)
 					{
@@ -324,12 +324,11 @@ public partial class PlayerAnimation : MonoBehaviour
 					guiBMiniJewelBar.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.Back && enableSwitch && doShoot)
+			if(weapon.Back && enableSwitch && doShoot)
 			{
-				InvDown.Back = false; InvDown.Craft = true; enableSwitch = false; guiChain1.gameObject.layer = LayerMask.NameToLayer("Hidden");
+				weapon.Back = false; weapon.Craft = true; enableSwitch = false; guiChain1.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				Selection.position = oldPosition; doCraft = false; doShoot = false; 
-				WeaponScript find = GetComponent<WeaponScript>();
-				find.savechanges();
+				weapon.savechanges();
 				Hlth.deletechanges();
 				savedestroyeditemslist = true;
 
@@ -376,9 +375,9 @@ public partial class PlayerAnimation : MonoBehaviour
 					}
 			}
 
-			if(InvDown.Sand && enableSwitch)
+			if(weapon.Sand && enableSwitch)
 			{
-				InvDown.Sand = false; InvDown.Mud = true; enableSwitch = false; isCrafting = false;
+				weapon.Sand = false; weapon.Mud = true; enableSwitch = false; isCrafting = false;
 				guiSand.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiMud.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -388,9 +387,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandGrass.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.Mud && enableSwitch)
+			if(weapon.Mud && enableSwitch)
 			{
-				InvDown.Mud = false; InvDown.Grass = true; enableSwitch = false; isCrafting = false;
+				weapon.Mud = false; weapon.Grass = true; enableSwitch = false; isCrafting = false;
 				guiMud.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiGrass.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -400,9 +399,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandPottery.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.Grass && enableSwitch)
+			if(weapon.Grass && enableSwitch)
 			{
-				InvDown.Grass = false; InvDown.Pottery = true; enableSwitch = false; isCrafting = false;
+				weapon.Grass = false; weapon.Pottery = true; enableSwitch = false; isCrafting = false;
 				guiGrass.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiPottery.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -412,9 +411,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.Pottery && enableSwitch)
+			if(weapon.Pottery && enableSwitch)
 			{
-				InvDown.Pottery = false; InvDown.SandBlock = true; enableSwitch = false; isCrafting = false;
+				weapon.Pottery = false; weapon.SandBlock = true; enableSwitch = false; isCrafting = false;
 				guiPottery.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSandBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -424,9 +423,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandBack.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.SandBlock && enableSwitch)
+			if(weapon.SandBlock && enableSwitch)
 			{
-				InvDown.SandBlock = false; InvDown.SandBack = true; enableSwitch = false; isCrafting = false;
+				weapon.SandBlock = false; weapon.SandBack = true; enableSwitch = false; isCrafting = false;
 				guiSandBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSandBackground.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -436,9 +435,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.SandBack && enableSwitch)
+			if(weapon.SandBack && enableSwitch)
 			{
-				InvDown.SandBack = false; InvDown.SandWindow = true; enableSwitch = false; isCrafting = false;
+				weapon.SandBack = false; weapon.SandWindow = true; enableSwitch = false; isCrafting = false;
 				guiSandBackground.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSandWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -448,9 +447,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.SandWindow && enableSwitch)
+			if(weapon.SandWindow && enableSwitch)
 			{
-				InvDown.SandWindow = false; InvDown.SandLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.SandWindow = false; weapon.SandLeft = true; enableSwitch = false; isCrafting = false;
 				guiSandWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSandLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -461,9 +460,9 @@ public partial class PlayerAnimation : MonoBehaviour
 
 			}
 
-			if(InvDown.SandLeft && enableSwitch)
+			if(weapon.SandLeft && enableSwitch)
 			{
-				InvDown.SandLeft = false; InvDown.SandRight = true; enableSwitch = false; isCrafting = false;
+				weapon.SandLeft = false; weapon.SandRight = true; enableSwitch = false; isCrafting = false;
 				guiSandLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSandRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -473,9 +472,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandBrickBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.SandRight && enableSwitch)
+			if(weapon.SandRight && enableSwitch)
 			{
-				InvDown.SandRight = false; InvDown.BrickBlock = true; enableSwitch = false; isCrafting = false;
+				weapon.SandRight = false; weapon.BrickBlock = true; enableSwitch = false; isCrafting = false;
 				guiSandRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiBrickBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -485,9 +484,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandBrickBack.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.BrickBlock && enableSwitch)
+			if(weapon.BrickBlock && enableSwitch)
 			{
-				InvDown.BrickBlock = false; InvDown.BrickBack = true; enableSwitch = false; isCrafting = false;
+				weapon.BrickBlock = false; weapon.BrickBack = true; enableSwitch = false; isCrafting = false;
 				guiBrickBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiBrickWall.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -497,9 +496,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandBrickWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.BrickBack && enableSwitch)
+			if(weapon.BrickBack && enableSwitch)
 			{
-				InvDown.BrickBack = false; InvDown.BrickWindow = true; enableSwitch = false; isCrafting = false;
+				weapon.BrickBack = false; weapon.BrickWindow = true; enableSwitch = false; isCrafting = false;
 				guiBrickWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiBrickWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -508,9 +507,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniBrickBack.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniSandBrickLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.BrickWindow && enableSwitch)
+			if(weapon.BrickWindow && enableSwitch)
 			{
-				InvDown.BrickWindow = false; InvDown.BrickLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.BrickWindow = false; weapon.BrickLeft = true; enableSwitch = false; isCrafting = false;
 				guiBrickWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiBrickLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -519,9 +518,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniBrickWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniSandBrickRight.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.BrickLeft && enableSwitch)
+			if(weapon.BrickLeft && enableSwitch)
 			{
-				InvDown.BrickLeft = false; InvDown.BrickRight = true; enableSwitch = false; isCrafting = false;
+				weapon.BrickLeft = false; weapon.BrickRight = true; enableSwitch = false; isCrafting = false;
 				guiBrickLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiBrickRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -530,9 +529,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniSandBrickLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniSand.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.BrickRight && enableSwitch)
+			if(weapon.BrickRight && enableSwitch)
 			{
-				InvDown.BrickRight = false; InvDown.Sand = true; enableSwitch = false; isCrafting = false;
+				weapon.BrickRight = false; weapon.Sand = true; enableSwitch = false; isCrafting = false;
 				guiBrickRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSand.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -542,9 +541,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSandDirt.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.Cactus && enableSwitch)
+			if(weapon.Cactus && enableSwitch)
 			{
-				InvDown.Cactus = false; InvDown.Wood1 = true; enableSwitch = false; isCrafting = false;
+				weapon.Cactus = false; weapon.Wood1 = true; enableSwitch = false; isCrafting = false;
 				guiCactus.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWood1.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -553,9 +552,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniCactus.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodArrowLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.Wood1 && enableSwitch)
+			if(weapon.Wood1 && enableSwitch)
 			{
-				InvDown.Wood1 = false; InvDown.SignLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.Wood1 = false; weapon.SignLeft = true; enableSwitch = false; isCrafting = false;
 				guiWood1.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSignLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -564,9 +563,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWood1.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodArrowRight.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.SignLeft && enableSwitch)
+			if(weapon.SignLeft && enableSwitch)
 			{
-				InvDown.SignLeft = false; InvDown.SignRight = true; enableSwitch = false; isCrafting = false;
+				weapon.SignLeft = false; weapon.SignRight = true; enableSwitch = false; isCrafting = false;
 				guiSignLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSignRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -575,9 +574,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodArrowLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniCrate.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.SignRight && enableSwitch)
+			if(weapon.SignRight && enableSwitch)
 			{
-				InvDown.SignRight = false; InvDown.Crate = true; enableSwitch = false; isCrafting = false;
+				weapon.SignRight = false; weapon.Crate = true; enableSwitch = false; isCrafting = false;
 				guiSignRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiCrate.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -586,9 +585,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodArrowRight.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodLadder.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.Crate && enableSwitch)
+			if(weapon.Crate && enableSwitch)
 			{
-				InvDown.Crate = false; InvDown.LadderWood = true; enableSwitch = false; isCrafting = false;
+				weapon.Crate = false; weapon.LadderWood = true; enableSwitch = false; isCrafting = false;
 				guiCrate.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiLadderWood.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -597,9 +596,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniCrate.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWood2.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.LadderWood && enableSwitch)
+			if(weapon.LadderWood && enableSwitch)
 			{
-				InvDown.LadderWood = false; InvDown.Wood2 = true; enableSwitch = false; isCrafting = false;
+				weapon.LadderWood = false; weapon.Wood2 = true; enableSwitch = false; isCrafting = false;
 				guiLadderWood.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWood2.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -608,9 +607,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodLadder.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodBack.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.Wood2 && enableSwitch)
+			if(weapon.Wood2 && enableSwitch)
 			{
-				InvDown.Wood2 = false; InvDown.WoodBack = true; enableSwitch = false; isCrafting = false;
+				weapon.Wood2 = false; weapon.WoodBack = true; enableSwitch = false; isCrafting = false;
 				guiWood2.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWoodBackground.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -620,9 +619,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniWoodWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.WoodBack && enableSwitch)
+			if(weapon.WoodBack && enableSwitch)
 			{
-				InvDown.WoodBack = false; InvDown.WoodWindow = true; enableSwitch = false; isCrafting = false;
+				weapon.WoodBack = false; weapon.WoodWindow = true; enableSwitch = false; isCrafting = false;
 				guiWoodBackground.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWoodWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -632,9 +631,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniWoodLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.WoodWindow && enableSwitch)
+			if(weapon.WoodWindow && enableSwitch)
 			{
-				InvDown.WoodWindow = false; InvDown.WoodLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.WoodWindow = false; weapon.WoodLeft = true; enableSwitch = false; isCrafting = false;
 				guiWoodWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWoodLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -644,9 +643,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniWoodRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.WoodLeft && enableSwitch)
+			if(weapon.WoodLeft && enableSwitch)
 			{
-				InvDown.WoodLeft = false; InvDown.WoodRight = true; enableSwitch = false; isCrafting = false;
+				weapon.WoodLeft = false; weapon.WoodRight = true; enableSwitch = false; isCrafting = false;
 				guiWoodLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWoodRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -656,9 +655,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniWoodDoor.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.WoodRight && enableSwitch)
+			if(weapon.WoodRight && enableSwitch)
 			{
-				InvDown.WoodRight = false; InvDown.Door = true; enableSwitch = false; isCrafting = false;
+				weapon.WoodRight = false; weapon.Door = true; enableSwitch = false; isCrafting = false;
 				guiWoodRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiDoor.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -667,9 +666,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodRight.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodBedLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.Door && enableSwitch)
+			if(weapon.Door && enableSwitch)
 			{
-				InvDown.Door = false; InvDown.Bed = true; enableSwitch = false; isCrafting = false;
+				weapon.Door = false; weapon.Bed = true; enableSwitch = false; isCrafting = false;
 				guiDoor.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiBed.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -679,9 +678,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniWoodBedRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.Bed && enableSwitch)
+			if(weapon.Bed && enableSwitch)
 			{
-				InvDown.Bed = false; InvDown.BedRight = true; enableSwitch = false; isCrafting = false;
+				weapon.Bed = false; weapon.BedRight = true; enableSwitch = false; isCrafting = false;
 				guiBed.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiBedRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -690,9 +689,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodBedLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodChairLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.BedRight && enableSwitch)
+			if(weapon.BedRight && enableSwitch)
 			{
-				InvDown.BedRight = false; InvDown.Chair = true; enableSwitch = false; isCrafting = false;
+				weapon.BedRight = false; weapon.Chair = true; enableSwitch = false; isCrafting = false;
 				guiBedRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiChair.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -701,9 +700,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodBedRight.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodChairRight.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.Chair && enableSwitch)
+			if(weapon.Chair && enableSwitch)
 			{
-				InvDown.Chair = false; InvDown.ChairRight = true; enableSwitch = false; isCrafting = false;
+				weapon.Chair = false; weapon.ChairRight = true; enableSwitch = false; isCrafting = false;
 				guiChair.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiChairRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -712,9 +711,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodChairLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWoodTable.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.ChairRight && enableSwitch)
+			if(weapon.ChairRight && enableSwitch)
 			{
-				InvDown.ChairRight = false; InvDown.Table = true; enableSwitch = false; isCrafting = false;
+				weapon.ChairRight = false; weapon.Table = true; enableSwitch = false; isCrafting = false;
 				guiChairRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiTable.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -723,9 +722,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodChairRight.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniCactus.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.Table && enableSwitch)
+			if(weapon.Table && enableSwitch)
 			{
-				InvDown.Table = false; InvDown.Cactus = true; enableSwitch = false; isCrafting = false;
+				weapon.Table = false; weapon.Cactus = true; enableSwitch = false; isCrafting = false;
 				guiTable.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiCactus.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -734,9 +733,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniWoodTable.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniWood1.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.Rock && enableSwitch)
+			if(weapon.Rock && enableSwitch)
 			{
-				InvDown.Rock = false; InvDown.StoneBrick = true; enableSwitch = false; isCrafting = false;
+				weapon.Rock = false; weapon.StoneBrick = true; enableSwitch = false; isCrafting = false;
 				guiRock.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiStone.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -745,9 +744,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniRock.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniRockBack.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.StoneBrick && enableSwitch)
+			if(weapon.StoneBrick && enableSwitch)
 			{
-				InvDown.StoneBrick = false; InvDown.StoneBack = true; enableSwitch = false; isCrafting = false;
+				weapon.StoneBrick = false; weapon.StoneBack = true; enableSwitch = false; isCrafting = false;
 				guiStone.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiStoneBackground.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -756,9 +755,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniRockStone.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniRockWindow1.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.StoneBack && enableSwitch)
+			if(weapon.StoneBack && enableSwitch)
 			{
-				InvDown.StoneBack = false; InvDown.StoneWindow1 = true; enableSwitch = false; isCrafting = false;
+				weapon.StoneBack = false; weapon.StoneWindow1 = true; enableSwitch = false; isCrafting = false;
 				guiStoneBackground.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiStoneWindow1.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -768,9 +767,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRockWindow2.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.StoneWindow1 && enableSwitch)
+			if(weapon.StoneWindow1 && enableSwitch)
 			{
-				InvDown.StoneWindow1 = false; InvDown.StoneWindow2 = true; enableSwitch = false; isCrafting = false;
+				weapon.StoneWindow1 = false; weapon.StoneWindow2 = true; enableSwitch = false; isCrafting = false;
 				guiStoneWindow1.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiStoneWindow2.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -780,9 +779,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRockLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.StoneWindow2 && enableSwitch)
+			if(weapon.StoneWindow2 && enableSwitch)
 			{
-				InvDown.StoneWindow2 = false; InvDown.StoneLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.StoneWindow2 = false; weapon.StoneLeft = true; enableSwitch = false; isCrafting = false;
 				guiStoneWindow2.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiStoneLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -792,9 +791,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRockRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.StoneLeft && enableSwitch)
+			if(weapon.StoneLeft && enableSwitch)
 			{
-				InvDown.StoneLeft = false; InvDown.StoneRight = true; enableSwitch = false; isCrafting = false;
+				weapon.StoneLeft = false; weapon.StoneRight = true; enableSwitch = false; isCrafting = false;
 				guiStoneLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiStoneRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -804,9 +803,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRockLadder.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.StoneRight && enableSwitch)
+			if(weapon.StoneRight && enableSwitch)
 			{
-				InvDown.StoneRight = false; InvDown.LadderStone = true; enableSwitch = false; isCrafting = false;
+				weapon.StoneRight = false; weapon.LadderStone = true; enableSwitch = false; isCrafting = false;
 				guiStoneRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiLadderStone.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -816,9 +815,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRock.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.LadderStone && enableSwitch)
+			if(weapon.LadderStone && enableSwitch)
 			{
-				InvDown.LadderStone = false; InvDown.Rock = true; enableSwitch = false; isCrafting = false;
+				weapon.LadderStone = false; weapon.Rock = true; enableSwitch = false; isCrafting = false;
 				guiLadderStone.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiRock.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -828,9 +827,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRockStone.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.MetalBlock && enableSwitch)
+			if(weapon.MetalBlock && enableSwitch)
 			{
-				InvDown.MetalBlock = false; InvDown.MetalBack = true; enableSwitch = false; isCrafting = false;
+				weapon.MetalBlock = false; weapon.MetalBack = true; enableSwitch = false; isCrafting = false;
 				guiMetalBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiMetalWall.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -839,9 +838,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniMetal.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniMetalWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.MetalBack && enableSwitch)
+			if(weapon.MetalBack && enableSwitch)
 			{
-				InvDown.MetalBack = false; InvDown.MetalWindow = true; enableSwitch = false; isCrafting = false;
+				weapon.MetalBack = false; weapon.MetalWindow = true; enableSwitch = false; isCrafting = false;
 				guiMetalWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiMetalWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -850,9 +849,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniMetalBack.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniMetalLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.MetalWindow && enableSwitch)
+			if(weapon.MetalWindow && enableSwitch)
 			{
-				InvDown.MetalWindow = false; InvDown.MetalLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.MetalWindow = false; weapon.MetalLeft = true; enableSwitch = false; isCrafting = false;
 				guiMetalWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiMetalLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -861,9 +860,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniMetalWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniMetalRight.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.MetalLeft && enableSwitch)
+			if(weapon.MetalLeft && enableSwitch)
 			{
-				InvDown.MetalLeft = false; InvDown.MetalRight = true; enableSwitch = false; isCrafting = false;
+				weapon.MetalLeft = false; weapon.MetalRight = true; enableSwitch = false; isCrafting = false;
 				guiMetalLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiMetalRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -872,9 +871,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniMetalLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniMetalDoor.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.MetalRight && enableSwitch)
+			if(weapon.MetalRight && enableSwitch)
 			{
-				InvDown.MetalRight = false; InvDown.MetalDoor = true; enableSwitch = false; isCrafting = false;
+				weapon.MetalRight = false; weapon.MetalDoor = true; enableSwitch = false; isCrafting = false;
 				guiMetalRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiMetalDoor.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -884,9 +883,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniMetal.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.MetalDoor && enableSwitch)
+			if(weapon.MetalDoor && enableSwitch)
 			{
-				InvDown.MetalDoor = false; InvDown.MetalBlock = true; enableSwitch = false; isCrafting = false;
+				weapon.MetalDoor = false; weapon.MetalBlock = true; enableSwitch = false; isCrafting = false;
 				guiMetalDoor.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiMetalBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -895,9 +894,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniMetalDoor.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniMetalBack.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.DiamondBlock && enableSwitch)
+			if(weapon.DiamondBlock && enableSwitch)
 			{
-				InvDown.DiamondBlock = false; InvDown.DiamondBack = true; enableSwitch = false; isCrafting = false;
+				weapon.DiamondBlock = false; weapon.DiamondBack = true; enableSwitch = false; isCrafting = false;
 				guiDiamondBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiDiamondWall.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -906,9 +905,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniDi.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniDiWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.DiamondBack && enableSwitch)
+			if(weapon.DiamondBack && enableSwitch)
 			{
-				InvDown.DiamondBack = false; InvDown.DiamondWindow = true; enableSwitch = false; isCrafting = false;
+				weapon.DiamondBack = false; weapon.DiamondWindow = true; enableSwitch = false; isCrafting = false;
 				guiDiamondWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiDiamondWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -917,9 +916,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniDiBack.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniDiLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.DiamondWindow && enableSwitch)
+			if(weapon.DiamondWindow && enableSwitch)
 			{
-				InvDown.DiamondWindow = false; InvDown.DiamondLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.DiamondWindow = false; weapon.DiamondLeft = true; enableSwitch = false; isCrafting = false;
 				guiDiamondWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiDiamondLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -928,9 +927,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiTMiniDiWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 				guiBMiniDiRight.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
-			if(InvDown.DiamondLeft && enableSwitch)
+			if(weapon.DiamondLeft && enableSwitch)
 			{
-				InvDown.DiamondLeft = false; InvDown.DiamondRight = true; enableSwitch = false; isCrafting = false;
+				weapon.DiamondLeft = false; weapon.DiamondRight = true; enableSwitch = false; isCrafting = false;
 				guiDiamondLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiDiamondRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -940,9 +939,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRuby.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.DiamondRight && enableSwitch)
+			if(weapon.DiamondRight && enableSwitch)
 			{
-				InvDown.DiamondRight = false; InvDown.RubyBlock = true; enableSwitch = false; isCrafting = false;
+				weapon.DiamondRight = false; weapon.RubyBlock = true; enableSwitch = false; isCrafting = false;
 				guiDiamondRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiRubyBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -952,9 +951,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRubyBack.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.RubyBlock && enableSwitch)
+			if(weapon.RubyBlock && enableSwitch)
 			{
-				InvDown.RubyBlock = false; InvDown.RubyBack = true; enableSwitch = false; isCrafting = false;
+				weapon.RubyBlock = false; weapon.RubyBack = true; enableSwitch = false; isCrafting = false;
 				guiRubyBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiRubyWall.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -964,9 +963,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRubyWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.RubyBack && enableSwitch)
+			if(weapon.RubyBack && enableSwitch)
 			{
-				InvDown.RubyBack = false; InvDown.RubyWindow = true; enableSwitch = false; isCrafting = false;
+				weapon.RubyBack = false; weapon.RubyWindow = true; enableSwitch = false; isCrafting = false;
 				guiRubyWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiRubyWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -976,9 +975,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRubyLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.RubyWindow && enableSwitch)
+			if(weapon.RubyWindow && enableSwitch)
 			{
-				InvDown.RubyWindow = false; InvDown.RubyLeft = true; enableSwitch = false; isCrafting = false;
+				weapon.RubyWindow = false; weapon.RubyLeft = true; enableSwitch = false; isCrafting = false;
 				guiRubyWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiRubyLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -988,9 +987,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRubyRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.RubyLeft && enableSwitch)
+			if(weapon.RubyLeft && enableSwitch)
 			{
-				InvDown.RubyLeft = false; InvDown.RubyRight = true; enableSwitch = false; isCrafting = false;
+				weapon.RubyLeft = false; weapon.RubyRight = true; enableSwitch = false; isCrafting = false;
 				guiRubyLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiRubyRight.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1000,9 +999,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniRubyBed.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.RubyRight && enableSwitch)
+			if(weapon.RubyRight && enableSwitch)
 			{
-				InvDown.RubyRight = false; InvDown.RubyBed = true; enableSwitch = false; isCrafting = false;
+				weapon.RubyRight = false; weapon.RubyBed = true; enableSwitch = false; isCrafting = false;
 				guiRubyRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiRubyBed.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1012,9 +1011,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniDi.gameObject.layer = LayerMask.NameToLayer("Default");
 
 			}
-			if(InvDown.RubyBed && enableSwitch)
+			if(weapon.RubyBed && enableSwitch)
 			{
-				InvDown.RubyBed = false; InvDown.DiamondBlock = true; enableSwitch = false; isCrafting = false;
+				weapon.RubyBed = false; weapon.DiamondBlock = true; enableSwitch = false; isCrafting = false;
 				guiRubyBed.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiDiamondBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1027,11 +1026,11 @@ public partial class PlayerAnimation : MonoBehaviour
 		}
 		if(doFarm && !ladderswitch)
 		{
-			WeaponScript InvDown = GetComponent<WeaponScript>();
+			WeaponScript weapon = GetComponent<WeaponScript>();
 			enableSwitch = true;
-		if(InvDown.Farm && enableSwitch)
+		if(weapon.Farm && enableSwitch)
 		{
-			InvDown.Farm = false; InvDown.Water = true; showselectionWater = true;
+			weapon.Farm = false; weapon.Water = true; showselectionWater = true;
 			guiWater.gameObject.layer = LayerMask.NameToLayer("Default");
 			guiTMiniCompost.gameObject.layer = LayerMask.NameToLayer("Default");
 			guiBMiniFood.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -1057,12 +1056,11 @@ public partial class PlayerAnimation : MonoBehaviour
 			guiChain1.gameObject.layer = LayerMask.NameToLayer("Default");
 		}
 
-			if(InvDown.Back && enableSwitch && doShoot)
+			if(weapon.Back && enableSwitch && doShoot)
 			{
-				InvDown.Back = false; InvDown.Farm = true; enableSwitch = false; guiChain1.gameObject.layer = LayerMask.NameToLayer("Hidden");
+				weapon.Back = false; weapon.Farm = true; enableSwitch = false; guiChain1.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				Selection.position = oldPosition; doFarm = false; doShoot = false; 
-				WeaponScript find = GetComponent<WeaponScript>();
-				find.savechanges();
+				weapon.savechanges();
 				Hlth.deletechanges();
 				savedestroyeditemslist = true;
 
@@ -1083,9 +1081,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiFarm.gameObject.layer = LayerMask.NameToLayer("Default");
 			}
 
-			if(InvDown.Water && enableSwitch)
+			if(weapon.Water && enableSwitch)
 			{
-				InvDown.Water = false; InvDown.Eat = true;enableSwitch = false; isFarming = false;
+				weapon.Water = false; weapon.Eat = true;enableSwitch = false; isFarming = false;
 				guiWater.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiEat.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1095,9 +1093,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSeed1.gameObject.layer = LayerMask.NameToLayer("Default");
 				showselectionWater = false;
 			}
-			if(InvDown.Eat && enableSwitch)
+			if(weapon.Eat && enableSwitch)
 			{
-				InvDown.Eat = false; InvDown.Seed1 = true; enableSwitch = false; isFarming = false;
+				weapon.Eat = false; weapon.Seed1 = true; enableSwitch = false; isFarming = false;
 				guiEat.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSeed1.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1107,9 +1105,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSeed2.gameObject.layer = LayerMask.NameToLayer("Default");
 				showselectionWater = false;
 			}
-			if(InvDown.Seed1 && enableSwitch)
+			if(weapon.Seed1 && enableSwitch)
 			{
-				InvDown.Seed1 = false; InvDown.Seed2 = true; enableSwitch = false; isFarming = false;
+				weapon.Seed1 = false; weapon.Seed2 = true; enableSwitch = false; isFarming = false;
 				guiSeed1.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSeed2.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1119,9 +1117,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSeed3.gameObject.layer = LayerMask.NameToLayer("Default");
 				showselectionWater = false;
 			}
-			if(InvDown.Seed2 && enableSwitch)
+			if(weapon.Seed2 && enableSwitch)
 			{
-				InvDown.Seed2 = false; InvDown.Seed3 = true; enableSwitch = false; isFarming = false;
+				weapon.Seed2 = false; weapon.Seed3 = true; enableSwitch = false; isFarming = false;
 				guiSeed2.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSeed3.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1131,9 +1129,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniSeed4.gameObject.layer = LayerMask.NameToLayer("Default");
 				showselectionWater = false;
 			}
-			if(InvDown.Seed3 && enableSwitch)
+			if(weapon.Seed3 && enableSwitch)
 			{
-				InvDown.Seed3 = false; InvDown.Seed4 = true; enableSwitch = false; isFarming = false;
+				weapon.Seed3 = false; weapon.Seed4 = true; enableSwitch = false; isFarming = false;
 				guiSeed3.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiSeed4.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1143,9 +1141,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniWheelBarrow.gameObject.layer = LayerMask.NameToLayer("Default");
 				showselectionWater = false;
 			}
-			if(InvDown.Seed4 && enableSwitch)
+			if(weapon.Seed4 && enableSwitch)
 			{
-				InvDown.Seed4 = false; InvDown.WheelBarrow = true; enableSwitch = false; isFarming = false;
+				weapon.Seed4 = false; weapon.WheelBarrow = true; enableSwitch = false; isFarming = false;
 				guiSeed4.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWheelBarrow.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1155,9 +1153,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniCompost.gameObject.layer = LayerMask.NameToLayer("Default");
 				showselectionWater = false;
 			}
-			if(InvDown.WheelBarrow && enableSwitch)
+			if(weapon.WheelBarrow && enableSwitch)
 			{
-				InvDown.WheelBarrow = false; InvDown.Compost = true; enableSwitch = false; isFarming = false;
+				weapon.WheelBarrow = false; weapon.Compost = true; enableSwitch = false; isFarming = false;
 				guiWheelBarrow.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiCompost.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1167,9 +1165,9 @@ public partial class PlayerAnimation : MonoBehaviour
 				guiBMiniWater.gameObject.layer = LayerMask.NameToLayer("Default");
 				showselectionWater = false;
 			}
-			if(InvDown.Compost && enableSwitch)
+			if(weapon.Compost && enableSwitch)
 			{
-				InvDown.Compost = false; InvDown.Water = true; enableSwitch = false; isFarming = false;
+				weapon.Compost = false; weapon.Water = true; enableSwitch = false; isFarming = false;
 				guiCompost.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiWater.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1185,13 +1183,13 @@ public partial class PlayerAnimation : MonoBehaviour
 		{
 			showselection = false;
 			showselectionWater = false;
-			WeaponScript InvDown = GetComponent<WeaponScript>();
+			WeaponScript weapon = GetComponent<WeaponScript>();
 			enableSwitch = true;
 
-			if(InvDown.Farm && enableSwitch)
+			if(weapon.Farm && enableSwitch)
 			{
-				InvDown.Axe = false; InvDown.Shovel = false; InvDown.Pick = false; InvDown.Fist = false;
-				InvDown.Craft = true; InvDown.Farm = false; enableSwitch = false;
+				weapon.Axe = false; weapon.Shovel = false; weapon.Pick = false; weapon.Fist = false;
+				weapon.Craft = true; weapon.Farm = false; enableSwitch = false;
 				guiFarm.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiCraft.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1204,10 +1202,10 @@ public partial class PlayerAnimation : MonoBehaviour
 				isFarming = false;
 			}
 
-			if(InvDown.Craft && enableSwitch)
+			if(weapon.Craft && enableSwitch)
 			{
-				InvDown.Axe = true; InvDown.Shovel = false; InvDown.Pick = false; InvDown.Fist = false;
-				InvDown.Craft = false; InvDown.Farm = false; enableSwitch = false;
+				weapon.Axe = true; weapon.Shovel = false; weapon.Pick = false; weapon.Fist = false;
+				weapon.Craft = false; weapon.Farm = false; enableSwitch = false;
 				guiCraft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiShoot.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1220,10 +1218,10 @@ public partial class PlayerAnimation : MonoBehaviour
 				isFarming = false;
 			}
 			
-			if(InvDown.Axe && enableSwitch)
+			if(weapon.Axe && enableSwitch)
 			{
-				InvDown.Axe = false; InvDown.Shovel = true; InvDown.Pick = false; InvDown.Fist = false;
-				InvDown.Craft = false; InvDown.Farm = false; enableSwitch = false;
+				weapon.Axe = false; weapon.Shovel = true; weapon.Pick = false; weapon.Fist = false;
+				weapon.Craft = false; weapon.Farm = false; enableSwitch = false;
 				guiShoot.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiDig.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1236,10 +1234,10 @@ public partial class PlayerAnimation : MonoBehaviour
 				isFarming = false;
 			}
 
-			if(InvDown.Shovel && enableSwitch)
+			if(weapon.Shovel && enableSwitch)
 			{
-				InvDown.Axe = false; InvDown.Shovel = false; InvDown.Pick = true; InvDown.Fist = false;
-				InvDown.Craft = false; InvDown.Farm = false; enableSwitch = false;
+				weapon.Axe = false; weapon.Shovel = false; weapon.Pick = true; weapon.Fist = false;
+				weapon.Craft = false; weapon.Farm = false; enableSwitch = false;
 				guiDig.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiPick.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1252,10 +1250,10 @@ public partial class PlayerAnimation : MonoBehaviour
 				isFarming = false;
 			}
 
-			if(InvDown.Pick && enableSwitch)
+			if(weapon.Pick && enableSwitch)
 			{
-				InvDown.Axe = false; InvDown.Shovel = false; InvDown.Pick = false; InvDown.Fist = true;
-				InvDown.Craft = false; InvDown.Farm = false; enableSwitch = false;
+				weapon.Axe = false; weapon.Shovel = false; weapon.Pick = false; weapon.Fist = true;
+				weapon.Craft = false; weapon.Farm = false; enableSwitch = false;
 				guiPick.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiFist.gameObject.layer = LayerMask.NameToLayer("Default");
 
@@ -1268,10 +1266,10 @@ public partial class PlayerAnimation : MonoBehaviour
 				isFarming = false;
 			}
 
-			if(InvDown.Fist && enableSwitch)
+			if(weapon.Fist && enableSwitch)
 			{
-				InvDown.Axe = false; InvDown.Shovel = false; InvDown.Pick = false; InvDown.Fist = false;
-				InvDown.Craft = false; InvDown.Farm = true; enableSwitch = false;
+				weapon.Axe = false; weapon.Shovel = false; weapon.Pick = false; weapon.Fist = false;
+				weapon.Craft = false; weapon.Farm = true; enableSwitch = false;
 				guiFist.gameObject.layer = LayerMask.NameToLayer("Hidden");
 				guiFarm.gameObject.layer = LayerMask.NameToLayer("Default");
 

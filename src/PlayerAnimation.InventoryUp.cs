@@ -6,7 +6,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 		canInventory = false;
 		moveUp = false;
 		if (doCraft && ladderswitch == false) {
-			WeaponScript InvDown = GetComponent ("WeaponScript") as WeaponScript;
+			WeaponScript weapon = GetComponent<WeaponScript>();
 				enableSwitch = true;
 				if (hasmudyes || hasmudno) {
 					if (enableSwitch){
@@ -115,9 +115,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						}
 
 
-				if (InvDown.Sand && enableSwitch) {
-						InvDown.Sand = false;
-						InvDown.BrickRight = true;
+				if (weapon.Sand && enableSwitch) {
+						weapon.Sand = false;
+						weapon.BrickRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSand.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -128,9 +128,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSand.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Mud && enableSwitch) {
-						InvDown.Mud = false;
-						InvDown.Sand = true;
+					if (weapon.Mud && enableSwitch) {
+						weapon.Mud = false;
+						weapon.Sand = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiMud.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -141,9 +141,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandDirt.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Grass && enableSwitch) {
-						InvDown.Grass = false;
-						InvDown.Mud = true;
+					if (weapon.Grass && enableSwitch) {
+						weapon.Grass = false;
+						weapon.Mud = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiGrass.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -154,9 +154,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandGrass.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Pottery && enableSwitch) {
-						InvDown.Pottery = false;
-						InvDown.Grass = true;
+					if (weapon.Pottery && enableSwitch) {
+						weapon.Pottery = false;
+						weapon.Grass = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiPottery.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -167,9 +167,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandPottery.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.SandBlock && enableSwitch) {
-						InvDown.SandBlock = false;
-						InvDown.Pottery = true;
+					if (weapon.SandBlock && enableSwitch) {
+						weapon.SandBlock = false;
+						weapon.Pottery = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSandBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -180,9 +180,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.SandBack && enableSwitch) {
-						InvDown.SandBack = false;
-						InvDown.SandBlock = true;
+					if (weapon.SandBack && enableSwitch) {
+						weapon.SandBack = false;
+						weapon.SandBlock = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSandBackground.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -193,9 +193,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandBack.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.SandWindow && enableSwitch) {
-						InvDown.SandWindow = false;
-						InvDown.SandBack = true;
+					if (weapon.SandWindow && enableSwitch) {
+						weapon.SandWindow = false;
+						weapon.SandBack = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSandWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -206,9 +206,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.SandLeft && enableSwitch) {
-						InvDown.SandLeft = false;
-						InvDown.SandWindow = true;
+					if (weapon.SandLeft && enableSwitch) {
+						weapon.SandLeft = false;
+						weapon.SandWindow = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSandLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -219,9 +219,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.SandRight && enableSwitch) {
-						InvDown.SandRight = false;
-						InvDown.SandLeft = true;
+					if (weapon.SandRight && enableSwitch) {
+						weapon.SandRight = false;
+						weapon.SandLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSandRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -232,9 +232,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.BrickBlock && enableSwitch) {
-						InvDown.BrickBlock = false;
-						InvDown.SandRight = true;
+					if (weapon.BrickBlock && enableSwitch) {
+						weapon.BrickBlock = false;
+						weapon.SandRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiBrickBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -245,9 +245,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandBrickBlock.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.BrickBack && enableSwitch) {
-						InvDown.BrickBack = false;
-						InvDown.BrickBlock = true;
+					if (weapon.BrickBack && enableSwitch) {
+						weapon.BrickBack = false;
+						weapon.BrickBlock = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiBrickWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -258,9 +258,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandBrickBack.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.BrickWindow && enableSwitch) {
-						InvDown.BrickWindow = false;
-						InvDown.BrickBack = true;
+					if (weapon.BrickWindow && enableSwitch) {
+						weapon.BrickWindow = false;
+						weapon.BrickBack = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiBrickWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -271,9 +271,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandBrickWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.BrickLeft && enableSwitch) {
-						InvDown.BrickLeft = false;
-						InvDown.BrickWindow = true;
+					if (weapon.BrickLeft && enableSwitch) {
+						weapon.BrickLeft = false;
+						weapon.BrickWindow = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiBrickLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -284,9 +284,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandBrickLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.BrickRight && enableSwitch) {
-						InvDown.BrickRight = false;
-						InvDown.BrickLeft = true;
+					if (weapon.BrickRight && enableSwitch) {
+						weapon.BrickRight = false;
+						weapon.BrickLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiBrickRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -297,9 +297,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniSandBrickRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Cactus && enableSwitch) {
-						InvDown.Cactus = false;
-						InvDown.Table = true;
+					if (weapon.Cactus && enableSwitch) {
+						weapon.Cactus = false;
+						weapon.Table = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiCactus.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -310,9 +310,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniCactus.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Wood1 && enableSwitch) {
-						InvDown.Wood1 = false;
-						InvDown.Cactus = true;
+					if (weapon.Wood1 && enableSwitch) {
+						weapon.Wood1 = false;
+						weapon.Cactus = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiWood1.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -323,9 +323,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWood1.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.SignLeft && enableSwitch) {
-						InvDown.SignLeft = false;
-						InvDown.Wood1 = true;
+					if (weapon.SignLeft && enableSwitch) {
+						weapon.SignLeft = false;
+						weapon.Wood1 = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSignLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -336,9 +336,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodArrowLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.SignRight && enableSwitch) {
-						InvDown.SignRight = false;
-						InvDown.SignLeft = true;
+					if (weapon.SignRight && enableSwitch) {
+						weapon.SignRight = false;
+						weapon.SignLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiSignRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -349,9 +349,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodArrowRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Crate && enableSwitch) {
-						InvDown.Crate = false;
-						InvDown.SignRight = true;
+					if (weapon.Crate && enableSwitch) {
+						weapon.Crate = false;
+						weapon.SignRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiCrate.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -362,9 +362,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniCrate.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.LadderWood && enableSwitch) {
-						InvDown.LadderWood = false;
-						InvDown.Crate = true;
+					if (weapon.LadderWood && enableSwitch) {
+						weapon.LadderWood = false;
+						weapon.Crate = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiLadderWood.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -375,9 +375,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodLadder.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Wood2 && enableSwitch) {
-						InvDown.Wood2 = false;
-						InvDown.LadderWood = true;
+					if (weapon.Wood2 && enableSwitch) {
+						weapon.Wood2 = false;
+						weapon.LadderWood = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiWood2.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -388,9 +388,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWood2.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.WoodBack && enableSwitch) {
-						InvDown.WoodBack = false;
-						InvDown.Wood2 = true;
+					if (weapon.WoodBack && enableSwitch) {
+						weapon.WoodBack = false;
+						weapon.Wood2 = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiWoodBackground.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -401,9 +401,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodBack.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.WoodWindow && enableSwitch) {
-						InvDown.WoodWindow = false;
-						InvDown.WoodBack = true;
+					if (weapon.WoodWindow && enableSwitch) {
+						weapon.WoodWindow = false;
+						weapon.WoodBack = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiWoodWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -414,9 +414,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.WoodLeft && enableSwitch) {
-						InvDown.WoodLeft = false;
-						InvDown.WoodWindow = true;
+					if (weapon.WoodLeft && enableSwitch) {
+						weapon.WoodLeft = false;
+						weapon.WoodWindow = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiWoodLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -427,9 +427,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.WoodRight && enableSwitch) {
-						InvDown.WoodRight = false;
-						InvDown.WoodLeft = true;
+					if (weapon.WoodRight && enableSwitch) {
+						weapon.WoodRight = false;
+						weapon.WoodLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiWoodRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -440,9 +440,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Door && enableSwitch) {
-						InvDown.Door = false;
-						InvDown.WoodRight = true;
+					if (weapon.Door && enableSwitch) {
+						weapon.Door = false;
+						weapon.WoodRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiDoor.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -453,9 +453,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodDoor.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Bed && enableSwitch) {
-						InvDown.Bed = false;
-						InvDown.Door = true;
+					if (weapon.Bed && enableSwitch) {
+						weapon.Bed = false;
+						weapon.Door = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiBed.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -466,9 +466,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodBedLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.BedRight && enableSwitch) {
-						InvDown.BedRight = false;
-						InvDown.Bed = true;
+					if (weapon.BedRight && enableSwitch) {
+						weapon.BedRight = false;
+						weapon.Bed = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiBedRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -479,9 +479,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodBedRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Chair && enableSwitch) {
-						InvDown.Chair = false;
-						InvDown.BedRight = true;
+					if (weapon.Chair && enableSwitch) {
+						weapon.Chair = false;
+						weapon.BedRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiChair.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -492,9 +492,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodChairLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.ChairRight && enableSwitch) {
-						InvDown.ChairRight = false;
-						InvDown.Chair = true;
+					if (weapon.ChairRight && enableSwitch) {
+						weapon.ChairRight = false;
+						weapon.Chair = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiChairRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -505,9 +505,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniWoodChairRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.Table && enableSwitch) {
-						InvDown.Table = false;
-						InvDown.ChairRight = true;
+					if (weapon.Table && enableSwitch) {
+						weapon.Table = false;
+						weapon.ChairRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiTable.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -519,9 +519,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 							
 					}
 
-					if (InvDown.Rock && enableSwitch) {
-						InvDown.Rock = false;
-						InvDown.LadderStone = true;
+					if (weapon.Rock && enableSwitch) {
+						weapon.Rock = false;
+						weapon.LadderStone = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiRock.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -532,9 +532,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRock.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.StoneBrick && enableSwitch) {
-						InvDown.StoneBrick = false;
-						InvDown.Rock = true;
+					if (weapon.StoneBrick && enableSwitch) {
+						weapon.StoneBrick = false;
+						weapon.Rock = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiStone.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -545,9 +545,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRockStone.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.StoneBack && enableSwitch) {
-						InvDown.StoneBack = false;
-						InvDown.StoneBrick = true;
+					if (weapon.StoneBack && enableSwitch) {
+						weapon.StoneBack = false;
+						weapon.StoneBrick = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiStoneBackground.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -558,9 +558,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRockBack.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.StoneWindow1 && enableSwitch) {
-						InvDown.StoneWindow1 = false;
-						InvDown.StoneBack = true;
+					if (weapon.StoneWindow1 && enableSwitch) {
+						weapon.StoneWindow1 = false;
+						weapon.StoneBack = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiStoneWindow1.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -571,9 +571,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRockWindow1.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.StoneWindow2 && enableSwitch) {
-						InvDown.StoneWindow2 = false;
-						InvDown.StoneWindow1 = true;
+					if (weapon.StoneWindow2 && enableSwitch) {
+						weapon.StoneWindow2 = false;
+						weapon.StoneWindow1 = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiStoneWindow2.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -584,9 +584,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRockWindow2.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.StoneLeft && enableSwitch) {
-						InvDown.StoneLeft = false;
-						InvDown.StoneWindow2 = true;
+					if (weapon.StoneLeft && enableSwitch) {
+						weapon.StoneLeft = false;
+						weapon.StoneWindow2 = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiStoneLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -597,9 +597,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRockLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.StoneRight && enableSwitch) {
-						InvDown.StoneRight = false;
-						InvDown.StoneLeft = true;
+					if (weapon.StoneRight && enableSwitch) {
+						weapon.StoneRight = false;
+						weapon.StoneLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiStoneRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -610,9 +610,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRockRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.LadderStone && enableSwitch) {
-						InvDown.LadderStone = false;
-						InvDown.StoneRight = true;
+					if (weapon.LadderStone && enableSwitch) {
+						weapon.LadderStone = false;
+						weapon.StoneRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiLadderStone.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -623,9 +623,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRockLadder.gameObject.layer = LayerMask.NameToLayer("Default");
 					}
 					
-					if (InvDown.MetalBlock && enableSwitch) {
-						InvDown.MetalBlock = false;
-						InvDown.MetalDoor = true;
+					if (weapon.MetalBlock && enableSwitch) {
+						weapon.MetalBlock = false;
+						weapon.MetalDoor = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiMetalBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -636,9 +636,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniMetal.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.MetalBack && enableSwitch) {
-						InvDown.MetalBack = false;
-						InvDown.MetalBlock = true;
+					if (weapon.MetalBack && enableSwitch) {
+						weapon.MetalBack = false;
+						weapon.MetalBlock = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiMetalWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -649,9 +649,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniMetalBack.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.MetalWindow && enableSwitch) {
-						InvDown.MetalWindow = false;
-						InvDown.MetalBack = true;
+					if (weapon.MetalWindow && enableSwitch) {
+						weapon.MetalWindow = false;
+						weapon.MetalBack = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiMetalWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -662,9 +662,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniMetalWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.MetalLeft && enableSwitch) {
-						InvDown.MetalLeft = false;
-						InvDown.MetalWindow = true;
+					if (weapon.MetalLeft && enableSwitch) {
+						weapon.MetalLeft = false;
+						weapon.MetalWindow = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiMetalLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -675,9 +675,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniMetalLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.MetalRight && enableSwitch) {
-						InvDown.MetalRight = false;
-						InvDown.MetalLeft = true;
+					if (weapon.MetalRight && enableSwitch) {
+						weapon.MetalRight = false;
+						weapon.MetalLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiMetalRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -688,9 +688,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniMetalRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.MetalDoor && enableSwitch) {
-						InvDown.MetalDoor = false;
-						InvDown.MetalRight = true;
+					if (weapon.MetalDoor && enableSwitch) {
+						weapon.MetalDoor = false;
+						weapon.MetalRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiMetalDoor.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -703,9 +703,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 					}
 					
 					//rubys
-					if (InvDown.DiamondBlock && enableSwitch) {
-						InvDown.DiamondBlock = false;
-						InvDown.RubyBed = true;
+					if (weapon.DiamondBlock && enableSwitch) {
+						weapon.DiamondBlock = false;
+						weapon.RubyBed = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiDiamondBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -716,9 +716,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniDi.gameObject.layer = LayerMask.NameToLayer("Default");
 						
 					}
-					if (InvDown.DiamondBack && enableSwitch) {
-						InvDown.DiamondBack = false;
-						InvDown.DiamondBlock = true;
+					if (weapon.DiamondBack && enableSwitch) {
+						weapon.DiamondBack = false;
+						weapon.DiamondBlock = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiDiamondWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -729,9 +729,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniDiBack.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.DiamondWindow && enableSwitch) {
-						InvDown.DiamondWindow = false;
-						InvDown.DiamondBack = true;
+					if (weapon.DiamondWindow && enableSwitch) {
+						weapon.DiamondWindow = false;
+						weapon.DiamondBack = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiDiamondWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -742,9 +742,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniDiWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.DiamondLeft && enableSwitch) {
-						InvDown.DiamondLeft = false;
-						InvDown.DiamondWindow = true;
+					if (weapon.DiamondLeft && enableSwitch) {
+						weapon.DiamondLeft = false;
+						weapon.DiamondWindow = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiDiamondLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -755,9 +755,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniDiLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.DiamondRight && enableSwitch) {
-						InvDown.DiamondRight = false;
-						InvDown.DiamondLeft = true;
+					if (weapon.DiamondRight && enableSwitch) {
+						weapon.DiamondRight = false;
+						weapon.DiamondLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiDiamondRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -768,9 +768,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniDiRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.RubyBlock && enableSwitch) {
-						InvDown.RubyBlock = false;
-						InvDown.DiamondRight = true;
+					if (weapon.RubyBlock && enableSwitch) {
+						weapon.RubyBlock = false;
+						weapon.DiamondRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiRubyBlock.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -781,9 +781,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRuby.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.RubyBack && enableSwitch) {
-						InvDown.RubyBack = false;
-						InvDown.RubyBlock = true;
+					if (weapon.RubyBack && enableSwitch) {
+						weapon.RubyBack = false;
+						weapon.RubyBlock = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiRubyWall.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -794,9 +794,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRubyBack.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.RubyWindow && enableSwitch) {
-						InvDown.RubyWindow = false;
-						InvDown.RubyBack = true;
+					if (weapon.RubyWindow && enableSwitch) {
+						weapon.RubyWindow = false;
+						weapon.RubyBack = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiRubyWindow.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -807,9 +807,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRubyWindow.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.RubyLeft && enableSwitch) {
-						InvDown.RubyLeft = false;
-						InvDown.RubyWindow = true;
+					if (weapon.RubyLeft && enableSwitch) {
+						weapon.RubyLeft = false;
+						weapon.RubyWindow = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiRubyLeft.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -820,9 +820,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRubyLeft.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.RubyRight && enableSwitch) {
-						InvDown.RubyRight = false;
-						InvDown.RubyLeft = true;
+					if (weapon.RubyRight && enableSwitch) {
+						weapon.RubyRight = false;
+						weapon.RubyLeft = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiRubyRight.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -833,9 +833,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						guiBMiniRubyRight.gameObject.layer = LayerMask.NameToLayer("Default");
 							
 					}
-					if (InvDown.RubyBed && enableSwitch) {
-						InvDown.RubyBed = false;
-						InvDown.RubyRight = true;
+					if (weapon.RubyBed && enableSwitch) {
+						weapon.RubyBed = false;
+						weapon.RubyRight = true;
 						enableSwitch = false;
 						isCrafting = false;
 						guiRubyBed.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -849,12 +849,12 @@ public partial class PlayerAnimation : MonoBehaviour {
 					//rubys
 					}
 				if (doFarm && ladderswitch == false) {
-			WeaponScript InvDown = GetComponent ("WeaponScript") as WeaponScript;
+			WeaponScript weapon = GetComponent<WeaponScript>();
 				enableSwitch = true;
 					//food
-					if (InvDown.Eat && enableSwitch) {
-						InvDown.Eat = false;
-						InvDown.Water = true;
+					if (weapon.Eat && enableSwitch) {
+						weapon.Eat = false;
+						weapon.Water = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiEat.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -866,9 +866,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						showselectionWater = true;
 							
 					}
-					if (InvDown.Seed1 && enableSwitch) {
-						InvDown.Seed1 = false;
-						InvDown.Eat = true;
+					if (weapon.Seed1 && enableSwitch) {
+						weapon.Seed1 = false;
+						weapon.Eat = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiSeed1.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -880,9 +880,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						showselectionWater = false;
 							
 					}
-					if (InvDown.Seed2 && enableSwitch) {
-						InvDown.Seed2 = false;
-						InvDown.Seed1 = true;
+					if (weapon.Seed2 && enableSwitch) {
+						weapon.Seed2 = false;
+						weapon.Seed1 = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiSeed2.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -894,9 +894,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						showselectionWater = false;
 							
 					}
-					if (InvDown.Seed3 && enableSwitch) {
-						InvDown.Seed3 = false;
-						InvDown.Seed2 = true;
+					if (weapon.Seed3 && enableSwitch) {
+						weapon.Seed3 = false;
+						weapon.Seed2 = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiSeed3.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -908,9 +908,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						showselectionWater = false;
 							
 					}
-					if (InvDown.Seed4 && enableSwitch) {
-						InvDown.Seed4 = false;
-						InvDown.Seed3 = true;
+					if (weapon.Seed4 && enableSwitch) {
+						weapon.Seed4 = false;
+						weapon.Seed3 = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiSeed4.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -922,9 +922,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						showselectionWater = false;
 							
 					}
-					if (InvDown.WheelBarrow && enableSwitch) {
-						InvDown.WheelBarrow = false;
-						InvDown.Seed4 = true;
+					if (weapon.WheelBarrow && enableSwitch) {
+						weapon.WheelBarrow = false;
+						weapon.Seed4 = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiWheelBarrow.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -936,9 +936,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						showselectionWater = false;
 							
 					}
-					if (InvDown.Compost && enableSwitch) {
-						InvDown.Compost = false;
-						InvDown.WheelBarrow = true;
+					if (weapon.Compost && enableSwitch) {
+						weapon.Compost = false;
+						weapon.WheelBarrow = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiCompost.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -950,9 +950,9 @@ public partial class PlayerAnimation : MonoBehaviour {
 						showselectionWater = false;
 							
 					}
-					if (InvDown.Water && enableSwitch) {
-						InvDown.Water = false;
-						InvDown.Compost = true;
+					if (weapon.Water && enableSwitch) {
+						weapon.Water = false;
+						weapon.Compost = true;
 						enableSwitch = false;
 						isFarming = false;
 						guiWater.gameObject.layer = LayerMask.NameToLayer("Hidden");
@@ -969,16 +969,16 @@ public partial class PlayerAnimation : MonoBehaviour {
 		if (!doCraft && !doFarm && ladderswitch == false) {
 				showselection = false; 
 				showselectionWater = false;
-			WeaponScript InvDown = GetComponent ("WeaponScript") as WeaponScript;
+			WeaponScript weapon = GetComponent<WeaponScript>();
 				enableSwitch = true;
 					//tools
-					if (InvDown.Craft && enableSwitch) {
-						InvDown.Axe = false;
-						InvDown.Shovel = false;
-						InvDown.Pick = false;
-						InvDown.Fist = false;
-						InvDown.Craft = false;
-						InvDown.Farm = true;
+					if (weapon.Craft && enableSwitch) {
+						weapon.Axe = false;
+						weapon.Shovel = false;
+						weapon.Pick = false;
+						weapon.Fist = false;
+						weapon.Craft = false;
+						weapon.Farm = true;
 						enableSwitch = false;
 						guiCraft.gameObject.layer = LayerMask.NameToLayer("Hidden");
 						guiFarm.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -990,13 +990,13 @@ public partial class PlayerAnimation : MonoBehaviour {
 						isFarming = true;
 							
 					}
-					if (InvDown.Fist && enableSwitch) {
-						InvDown.Axe = false;
-						InvDown.Shovel = false;
-						InvDown.Pick = true;
-						InvDown.Fist = false;
-						InvDown.Craft = false;
-						InvDown.Farm = false;
+					if (weapon.Fist && enableSwitch) {
+						weapon.Axe = false;
+						weapon.Shovel = false;
+						weapon.Pick = true;
+						weapon.Fist = false;
+						weapon.Craft = false;
+						weapon.Farm = false;
 						enableSwitch = false;
 						guiFist.gameObject.layer = LayerMask.NameToLayer("Hidden");
 						guiPick.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -1008,13 +1008,13 @@ public partial class PlayerAnimation : MonoBehaviour {
 						isFarming = false;
 							
 					}
-					if (InvDown.Pick && enableSwitch) {
-						InvDown.Axe = false;
-						InvDown.Shovel = true;
-						InvDown.Pick = false;
-						InvDown.Fist = false;
-						InvDown.Craft = false;
-						InvDown.Farm = false;
+					if (weapon.Pick && enableSwitch) {
+						weapon.Axe = false;
+						weapon.Shovel = true;
+						weapon.Pick = false;
+						weapon.Fist = false;
+						weapon.Craft = false;
+						weapon.Farm = false;
 						enableSwitch = false;
 						guiPick.gameObject.layer = LayerMask.NameToLayer("Hidden");
 						guiDig.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -1026,13 +1026,13 @@ public partial class PlayerAnimation : MonoBehaviour {
 						isFarming = false;
 							
 					}
-					if (InvDown.Shovel && enableSwitch) {
-						InvDown.Axe = true;
-						InvDown.Shovel = false;
-						InvDown.Pick = false;
-						InvDown.Fist = false;
-						InvDown.Craft = false;
-						InvDown.Farm = false;
+					if (weapon.Shovel && enableSwitch) {
+						weapon.Axe = true;
+						weapon.Shovel = false;
+						weapon.Pick = false;
+						weapon.Fist = false;
+						weapon.Craft = false;
+						weapon.Farm = false;
 						enableSwitch = false;
 						guiDig.gameObject.layer = LayerMask.NameToLayer("Hidden");
 						guiShoot.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -1044,13 +1044,13 @@ public partial class PlayerAnimation : MonoBehaviour {
 						isFarming = false;
 							
 					}
-					if (InvDown.Axe && enableSwitch) {
-						InvDown.Axe = false;
-						InvDown.Shovel = false;
-						InvDown.Pick = false;
-						InvDown.Fist = false;
-						InvDown.Craft = true;
-						InvDown.Farm = false;
+					if (weapon.Axe && enableSwitch) {
+						weapon.Axe = false;
+						weapon.Shovel = false;
+						weapon.Pick = false;
+						weapon.Fist = false;
+						weapon.Craft = true;
+						weapon.Farm = false;
 						enableSwitch = false;
 						guiShoot.gameObject.layer = LayerMask.NameToLayer("Hidden");
 						guiCraft.gameObject.layer = LayerMask.NameToLayer("Default");
@@ -1062,13 +1062,13 @@ public partial class PlayerAnimation : MonoBehaviour {
 						isFarming = false;
 							
 					}
-					if (InvDown.Farm && enableSwitch) {
-						InvDown.Axe = false;
-						InvDown.Shovel = false;
-						InvDown.Pick = false;
-						InvDown.Fist = true;
-						InvDown.Craft = false;
-						InvDown.Farm = false;
+					if (weapon.Farm && enableSwitch) {
+						weapon.Axe = false;
+						weapon.Shovel = false;
+						weapon.Pick = false;
+						weapon.Fist = true;
+						weapon.Craft = false;
+						weapon.Farm = false;
 						enableSwitch = false;
 						guiFarm.gameObject.layer = LayerMask.NameToLayer("Hidden");
 						guiFist.gameObject.layer = LayerMask.NameToLayer("Default");

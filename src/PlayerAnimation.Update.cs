@@ -36,11 +36,11 @@ public partial class PlayerAnimation : MonoBehaviour {
 				Touch Toque = Input.GetTouch(i);
 				if (Toque.phase == TouchPhase.Began)
 				{
-					WeaponScript	weaponZ = GetComponent<WeaponScript>();
+					WeaponScript	weapon = GetComponent<WeaponScript>();
 					if (guiLeft.HitTest(Toque.position, Camera.main) && !fallenA)
 					{
 						moveLeft = true;
-						weaponZ.facingRightWeaponW =  false;
+						weapon.facingRightWeaponW =  false;
 						doAction = true;
 						canInventory = false;
 						anim.SetFloat("Speed", 100f);
@@ -48,7 +48,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 					if (guiRight.HitTest(Toque.position, Camera.main) && !fallenA)
 					{
 						moveRight= true;
-						weaponZ.facingRightWeaponW =  true;
+						weapon.facingRightWeaponW =  true;
 						doAction = true;
 						canInventory = false;
 						anim.SetFloat("Speed", 100f);
@@ -77,7 +77,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 					    guiSelectionUp.HitTest(Toque.position, Camera.main)  ||
 					    guiSelectionDown.HitTest(Toque.position, Camera.main))
 					{
-						if (!cangoAnywhere && !fallenA && weaponZ.canShoot)
+						if (!cangoAnywhere && !fallenA && weapon.canShoot)
 						{
 							doChange = true;
 							doShoot = false;
@@ -186,7 +186,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 					    guiPickRare.HitTest(Toque.position, Camera.main))
 						{
 						
-						if (!cangoAnywhere && !fallenA && weaponZ.canShoot)
+						if (!cangoAnywhere && !fallenA && weapon.canShoot)
 						{
 						doShoot = true;
 							if (isCrafting)
@@ -313,7 +313,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 		
 		if (Input.GetMouseButtonDown(0) && !nocontrol)
 		{
-			WeaponScript weaponZ = GetComponent<WeaponScript>();
+			WeaponScript weapon = GetComponent<WeaponScript>();
 			if (guiLeft.HitTest(Input.mousePosition, Camera.main) && !fallenA)
 			{
 				moveLeft = true;
@@ -352,7 +352,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 			    guiSelectionUp.HitTest(Input.mousePosition, Camera.main)  ||
 			    guiSelectionDown.HitTest(Input.mousePosition, Camera.main))
 			{
-				if (!cangoAnywhere && !fallenA && weaponZ.canShoot)
+				if (!cangoAnywhere && !fallenA && weapon.canShoot)
 				{
 					doChange = true;
 					doShoot = false;
@@ -447,7 +447,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 			    guiPickRare.HitTest(Input.mousePosition, Camera.main))
 				{
 				
-				if (!cangoAnywhere && !fallenA && weaponZ.canShoot)
+				if (!cangoAnywhere && !fallenA && weapon.canShoot)
 					{
 					doShoot = true;
 					if (isCrafting)
@@ -781,8 +781,8 @@ public partial class PlayerAnimation : MonoBehaviour {
 				Time.timeScale = 1f;
 				continuecount = 3;
 				Hlth.savechanges();
-				WeaponScript weaponZ = GetComponent<WeaponScript>();
-				weaponZ.ClearBar();
+				WeaponScript weapon = GetComponent<WeaponScript>();
+				weapon.ClearBar();
 				health.ClearBar();
 				ClearMissions();
 				tip1.gameObject.layer  =  LayerMask.NameToLayer("Default"); 
@@ -910,8 +910,8 @@ public partial class PlayerAnimation : MonoBehaviour {
 			if (Jump  && quitgame)
 			{
 				Hlth.savechanges();
-				WeaponScript weaponZ = GetComponent<WeaponScript>();
-				weaponZ.ClearBar();
+				WeaponScript weapon = GetComponent<WeaponScript>();
+				weapon.ClearBar();
 				health.ClearBar();
 				StartOver();
 				ClearMissions();
@@ -1470,11 +1470,11 @@ public partial class PlayerAnimation : MonoBehaviour {
 		//LADDER	
 		
 		
-		laddered =  (bool)Physics2D.OverlapCircle(ladderCheck.position, ladderRadius, whatIsLadder);
+		laddered =  Physics2D.OverlapCircle(ladderCheck.position, ladderRadius, whatIsLadder);
 		anim.SetBool("Ladder", laddered); 
 		
 			//WATER
-			watered =  (bool)Physics2D.OverlapCircle(waterCheck.position, waterRadius, whatIsWater);
+			watered =  Physics2D.OverlapCircle(waterCheck.position, waterRadius, whatIsWater);
 			if (!cangoAnywhere)
 			{
 				anim.SetBool("Swim", watered); 
@@ -1483,35 +1483,35 @@ public partial class PlayerAnimation : MonoBehaviour {
 		//Enemy
 		
 		
-		enemied1 =  (bool)Physics2D.OverlapCircle(enemyCheck1.position, enemyRadius, whatIsEnemy);
+		enemied1 =  Physics2D.OverlapCircle(enemyCheck1.position, enemyRadius, whatIsEnemy);
 		
 		if (enemied1 && !pausedselection)
 		{
 			anim.SetBool("Enemy", enemied1); 
 		} 
 		
-		enemied2 =  (bool)Physics2D.OverlapCircle(enemyCheck2.position, enemyRadius, whatIsEnemy);
+		enemied2 =  Physics2D.OverlapCircle(enemyCheck2.position, enemyRadius, whatIsEnemy);
 		
 		if (enemied2 && !pausedselection)
 		{
 			anim.SetBool("Enemy", enemied2); 
 		} 
 
-		enemied3 =  (bool)Physics2D.OverlapCircle(enemyCheck3.position, enemyRadius, whatIsEnemy);
+		enemied3 =  Physics2D.OverlapCircle(enemyCheck3.position, enemyRadius, whatIsEnemy);
 		
 		if (enemied3 && !pausedselection)
 		{
 			anim.SetBool("Enemy", enemied3); 
 		} 
 
-		enemied4 =  (bool)Physics2D.OverlapCircle(enemyCheck4.position, enemyRadius, whatIsEnemy);
+		enemied4 =  Physics2D.OverlapCircle(enemyCheck4.position, enemyRadius, whatIsEnemy);
 		
 		if (enemied4 && !pausedselection)
 		{
 			anim.SetBool("Enemy", enemied4); 
 		} 
 		
-		splashed =  (bool)Physics2D.OverlapCircle(splashCheck.position, splashRadius, whatIsSplash);
+		splashed =  Physics2D.OverlapCircle(splashCheck.position, splashRadius, whatIsSplash);
 
 	} //Update
 }

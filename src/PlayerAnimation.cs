@@ -5,7 +5,7 @@ public partial class PlayerAnimation : MonoBehaviour
 {
 		//MENU
 		bool enableSwitch;
-		int o;
+		int creatureRoll;
 		public bool isPurchased;
 
 		public GameObject BuyGame1;
@@ -153,9 +153,6 @@ public partial class PlayerAnimation : MonoBehaviour
 		public Transform spider;
 		public Transform wolf;
 		
-		private Vector2 movement;
-		private Vector2 movementS;
-		private Vector2 movementR;
 
 		public Health health;
 
