@@ -81,24 +81,23 @@ public partial class PlayerAnimation : MonoBehaviour {
 						{
 							doChange = true;
 							doShoot = false;
-							WeaponScript	weaponZ2 = GetComponent<WeaponScript>();
 							if (SelectionLeft)
 							{
-								weaponZ2.selectleft = true;
-								weaponZ2.selectup = false;
-								weaponZ2.selectdown = false;
+								weapon.selectleft = true;
+								weapon.selectup = false;
+								weapon.selectdown = false;
 							}
 							else if (SelectionUp)
 							{
-								weaponZ2.selectup = true;
-								weaponZ2.selectleft = false;
-								weaponZ2.selectdown = false;
+								weapon.selectup = true;
+								weapon.selectleft = false;
+								weapon.selectdown = false;
 							}
 							else if (SelectionDown)
 							{
-								weaponZ2.selectdown = true;
-								weaponZ2.selectleft = false;
-								weaponZ2.selectup = false;
+								weapon.selectdown = true;
+								weapon.selectleft = false;
+								weapon.selectup = false;
 							}
 						}
 					}
@@ -356,24 +355,23 @@ public partial class PlayerAnimation : MonoBehaviour {
 				{
 					doChange = true;
 					doShoot = false;
-					WeaponScript	weaponZ2 = GetComponent<WeaponScript>();
 					if (SelectionLeft)
 					{
-						weaponZ2.selectleft = true;
-						weaponZ2.selectup = false;
-						weaponZ2.selectdown = false;
+						weapon.selectleft = true;
+						weapon.selectup = false;
+						weapon.selectdown = false;
 					}
 					else if (SelectionUp)
 					{
-						weaponZ2.selectup = true;
-						weaponZ2.selectleft = false;
-						weaponZ2.selectdown = false;
+						weapon.selectup = true;
+						weapon.selectleft = false;
+						weapon.selectdown = false;
 					}
 					else if (SelectionDown)
 					{
-						weaponZ2.selectdown = true;
-						weaponZ2.selectleft = false;
-						weaponZ2.selectup = false;
+						weapon.selectdown = true;
+						weapon.selectleft = false;
+						weapon.selectup = false;
 					}
 				}
 			}
@@ -535,8 +533,7 @@ public partial class PlayerAnimation : MonoBehaviour {
 							Selection.position = oldPosition;
 							SelectionBad.position = oldPosition;
 							StartOver();
-							WeaponScript	weaponZ3 = GetComponent<WeaponScript>();
-							weaponZ3.StartOver();
+							weapon.StartOver();
 							if (pausedselection)
 							{
 								guiEndPause.gameObject.layer  =  LayerMask.NameToLayer("Hidden"); 
